@@ -66,7 +66,7 @@ public class AdeptLicense
         My.MySettingsProperty.Settings.LicenseStatus = 1;
         My.MySettingsProperty.Settings.ExpireDate = DateAndTime.DateAdd(DateInterval.Day,
             My.MySettingsProperty.Settings.Duration, DateAndTime.Now);
-        My.MySettingsProperty.Settings.InstalledDate = DateAndTime.Now;
+        My.MySettingsProperty.Settings.InstalledDate = DateAndTime.DateAdd(DateInterval.Day, -My.MySettingsProperty.Settings.Duration, My.MySettingsProperty.Settings.ExpireDate);
         My.MySettingsProperty.Settings.Started = true;
         My.MySettingsProperty.Settings.VersionDemo = true;
         My.MySettingsProperty.Settings.ActivationKey = "";

@@ -226,7 +226,7 @@ namespace LicenseManager.My
 
 	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "9.0.0.0")]
 	[global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
-	internal sealed class MySettings : global::System.Configuration.ApplicationSettingsBase
+	internal sealed partial class MySettings : global::System.Configuration.ApplicationSettingsBase
 	{
 		/// <summary>
 		/// Synchronized wraps the single shared instance so its indexer can be used from several

@@ -1,6 +1,5 @@
 #region Using directives
 using NTier.BusinessLogic;
-using NTier.Common;
 using System;
 using System.Linq;
 using System.Windows.Forms;

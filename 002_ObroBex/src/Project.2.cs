@@ -23,9 +23,8 @@ namespace ObroBex
             var UpdateDuration = false;
             if (cell.Index == 5)
             {
-                // Column 0 holds the task's integer id; the cast throws if that cell is empty or
-                // not an int.
-                var taksId = (int)cell.GridNode.GetCell(0).Content.Value;
+                // Column 1 holds the task's unique id; a row without a task has none.
+                var taksId = cell.GridNode.GetCell(1).Content.Value as int?;
                 var valuestr = cell.GridNode.GetCell(5).Content.Value.ToString();
                 // Strip everything but digits and dots so a typed unit suffix such as "3 d" still
                 // parses; several dots fail IsNumeric and leave dur at 0.
@@ -35,13 +34,12 @@ namespace ObroBex
                 // Any positive fraction of a day below one is raised to a full day, e.g. 0.25
                 // becomes 1; zero and unparsable input stay 0.
                 if (dur < 1 && dur > 0) dur = 1;
-                // tsk is null if no task matches the id, and the comparison on the next line then
-                // throws.
+                // tsk is null if no task matches the id; such a row goes through the generic path.
                 var tsk = Container.ObjectContainer.Tasks.FirstOrDefault(tk => tk.MSPTaskEUID.Value == taksId);
                 // Duration is stored in minutes (days * 1440). UpdateDuration is set only when the
                 // typed value equals the stored duration, e.g. 2 days == 2880 minutes; only then
                 // is the rescheduling below skipped.
-                if ((decimal)tsk.Duration == dur * 1440) UpdateDuration = true;
+                if (tsk != null && (decimal)tsk.Duration == dur * 1440) UpdateDuration = true;
             }
             if (!UpdateDuration)
             {
@@ -49,7 +47,7 @@ namespace ObroBex
                 // column 4 has a value; otherwise it goes through the generic cell update.
                 if (cell.Index == 7 && cell.GridNode.GetCell(4).Content.Value != null)
                 {
-                    var taksId = (int)cell.GridNode.GetCell(0).Content.Value;
+                    var taksId = (int)cell.GridNode.GetCell(1).Content.Value;
                     var tsk = Container.ObjectContainer.Tasks.FirstOrDefault(tk => tk.MSPTaskEUID.Value == taksId);
                     EndDateFinnished(cell.GridNode, tsk);
                 }
@@ -182,9 +180,8 @@ namespace ObroBex
                 {
                     if (isreadOnly) return;
                     var gridProject = sCell.GridNode;
-                    // The cast to string throws for a non-string cell value; the empty catch then
-                    // ignores the click.
-                    var taskuid = (string)gridProject.GetCell(1).Content.Value;
+                    // Column 1 holds the task's unique id; a spare row has none and selects no task.
+                    var taskuid = Convert.ToString(gridProject.GetCell(1).Content.Value);
                     var tsk = Container.ObjectContainer.Tasks.FirstOrDefault(tk => tk.MSPTaskEUID.Value.ToString() == taskuid);
                     SelectAssignement(tsk);
 
@@ -360,8 +357,8 @@ namespace ObroBex
                     if (isreadOnly) return;
                     if (Button == MouseButtons.Right)
                     {
-                        //Get Unqiue ID Column 0 
-                        var idx = (int)SelectedClickedRow.GetCell(0).Content.Value;
+                        //Get Unqiue ID Column 1 
+                        var idx = SelectedClickedRow.GetCell(1).Content.Value as int?;
                         // The menu opens only for rows that map to an existing task, not for the
                         // spare empty rows.
                         if (Container.ObjectContainer.Tasks.Any(task => task.MSPTaskEUID == idx)) contextMenuStrip1.Show(gantt1.Grid, new Point(et.X, et.Y));

@@ -8,9 +8,7 @@ using C1.Win.C1FlexGrid;
 using System.Xml.Linq;
 using ObroBex.Properties;
 using System.Collections.Generic;
-using ObroBex.ProjectSrv;
 using ObroBex;
-using ObroBex.UITypeEditors;
 using PlexityHide.GTP;
 using NTier.BusinessLogic;
 

@@ -6,34 +6,14 @@ using System.Data;
 using System.Windows.Forms;
 using PlexityHide.GTP;
 
-using MPP = net.sf.mpxj.MPP;
-using ProjectFile = net.sf.mpxj.ProjectFile;
-using SubProject = net.sf.mpxj.SubProject;
-using MPXJDuration = net.sf.mpxj.Duration;
-using MPXJTimeUnit = net.sf.mpxj.TimeUnit;
-using MPXJTaskField = net.sf.mpxj.TaskField;
-using MPXJProject = net.sf.mpxj.ProjectFile;
-using MPXJCalendarField = net.sf.mpxj.CalendarField;
-using MPXJResourceField = net.sf.mpxj.ResourceField;
-using MPXJDateUtility = net.sf.mpxj.DateUtility;
-using MPXJProjectHeader = net.sf.mpxj.ProjectHeader;
-using MPXJResourceAssignment = net.sf.mpxj.ResourceAssignment;
-using MPXJCalendar = net.sf.mpxj.ProjectCalendar;
-using MPXJResource = net.sf.mpxj.Resource;
-using MPXJTask = net.sf.mpxj.Task;
-using MPXJConstraintType = net.sf.mpxj.ConstraintType;
-using MPXJAdapter = net.sf.mpxj.MPXJ.Proxy;
 using NTier.BusinessLogic;
-using UTC.Core.Resource;
 using System.Linq;
 using C1.Win.C1FlexGrid;
 using System.Collections.Concurrent;
 using System.Threading.Tasks;
 using C1.Win.C1FlexGrid.Util;
 using C1.Win.C1Chart;
-using ObroBex.Logic.ProjectHealth;
 using ObroBex.Controle;
-using DDiagram;
 using WCFAddIn;
 
 
@@ -318,7 +298,7 @@ namespace ObroBex
                                task.MSPTaskUID == ass.MSPTaskUID && !(ass.Start.Value.Date > FDate || ass.Finish.Value.Date < SDate)
                            select task).Any() && selectedTasks.Exists(
                                    t => t.MSPTaskUID == ass.MSPTaskUID) &&
-                                (TSTaskUser.Checked ? true : ass.ResourceId == Convert.ToInt32(cmbTasksSheet.SelectedValue))).ToList().ForEach(item =>
+                                (TSTaskUser.Checked ? true : ass.ResourceId == Convert.ToInt32(cmbUsersSheet.SelectedValue))).ToList().ForEach(item =>
                             {
                                 double hours;
                                 double timewerk = 0;
@@ -491,7 +471,7 @@ namespace ObroBex
         /// This also renames the form itself.
         /// </summary>
         internal void SetProjectName(string ProjectName) { Container.ObjectContainer.CurrentProject.Name = ProjectName; this.Name = ProjectName; }
-        internal PlexityHide.GTP.Gantt Gantt { set { gantt = value; } get { return gantt1; } }
+        internal PlexityHide.GTP.Gantt Gantt { set { gantt1 = value; } get { return gantt1; } }
         internal string FileName { get { return fo; } set { fo = value; } }
         public bool IsreadOnly { get { return isreadOnly; } set { isreadOnly = value; } }
         /// <summary>

@@ -17,7 +17,7 @@ namespace ObroBex
         {
             internal int Workingunit = 1;
             
-            internal Project CurrentProject = new Project();
+            internal NTier.BusinessLogic.Project CurrentProject = new NTier.BusinessLogic.Project();
             internal List<NTier.BusinessLogic.Task> Tasks = new List<NTier.BusinessLogic.Task>();
             internal List<TaskLink> TaskLinks = new List<TaskLink>();
             internal List<user> Ressources = new List<user>();

@@ -90,7 +90,7 @@ namespace ObroBex.Classes.Helper
        /// <param name="organizationCalendars">Organization Calendars</param>
        /// <param name="organizationCalendarDetails">OrganizationCalendarDetails</param>
        /// <param name="calendarDetails">CalendarDetails</param>
-       internal static void createMSProjectXMLFile(String FileName, Project project,
+       internal static void createMSProjectXMLFile(String FileName, NTier.BusinessLogic.Project project,
            List<Task> tasks, List<TaskLink> taskLinks, List<user> users,
            List<Assignment> assignments, Filters filter, decimal p, bool isImported,
            List<Timesheet> timesheets, List<OrganizationCalendar> organizationCalendars, 
@@ -794,10 +794,10 @@ namespace ObroBex.Classes.Helper
                    XmlElement taskPredecessorLink = null;
 
 
-                   // Links are matched on LinkCleintTaskId against the task's MSPTaskEUID. For a
+                   // Links are matched on ClientTaskID against the task's MSPTaskEUID. For a
                    // task that received a newly generated UID, the match still uses the stored
                    // EUID, not the generated UID.
-                   foreach (TaskLink tl in taskLinks.Where(tl => tl.LinkCleintTaskId == task.MSPTaskEUID))
+                   foreach (TaskLink tl in taskLinks.Where(tl => tl.ClientTaskID == task.MSPTaskEUID))
                    {
                        taskLinkPresent = true;
 
@@ -806,9 +806,9 @@ namespace ObroBex.Classes.Helper
                        taskPredecessorLink = newDoc.CreateElement("PredecessorLink");
 
                        XmlElement taskPredUID = newDoc.CreateElement("PredecessorUID");
-                       // ClientTaskID must equal the UID written for the predecessor task, or the
+                       // LinkCleintTaskId must equal the UID written for the predecessor task, or the
                        // link points at a task that does not exist in the file.
-                       XmlText taskPredUIDText = newDoc.CreateTextNode(tl.ClientTaskID.ToString());
+                       XmlText taskPredUIDText = newDoc.CreateTextNode(tl.LinkCleintTaskId.ToString());
                        taskPredUID.AppendChild(taskPredUIDText);
 
                        XmlElement taskMSPType = newDoc.CreateElement("Type");
