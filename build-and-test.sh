@@ -5,4 +5,4 @@ cd "$(dirname "$0")"
 export MONO_IOMAP=all
 dotnet build ObroBex.sln -c Release -nologo -v q
 RUNNER=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
-xvfb-run -a mono "$RUNNER" tests/bin/Release/net48/Tests.dll -noappdomain
+xvfb-run -a mono "$RUNNER" tests/bin/Release/net48/Tests.dll -noappdomain -parallel none

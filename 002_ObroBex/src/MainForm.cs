@@ -67,16 +67,43 @@ namespace ObroBex
         {
             try
             {
-                var client = new DraroTo.ProjectWebserviceSoapClient(new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue },
-                    new EndpointAddress(Properties.Settings.Default.ProjectWebserviceUrl));
-                var picker = new ProjectServerFiles { ProjectList = SerializeHelper.Deserialize<List<NTier.BusinessLogic.Project>>(client.ProjectList("")) };
+                var client = ServerClient();
+                var picker = new ProjectServerFiles { ProjectList = ServerProjects(client) };
                 if (picker.ShowDialog(this) != DialogResult.OK) return;
-                ShowProject(new Project(SerializeHelper.Deserialize<wsTimeSheets>(client.OpenProject(picker.ProjectName))));
+                ShowProject(OpenServerProject(client, picker.ProjectName));
             }
             catch (Exception ex)
             {
                 MessageBox.Show(this, "Project server: " + ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+        }
+
+        internal static DraroTo.ProjectWebserviceSoapClient ServerClient()
+        {
+            return new DraroTo.ProjectWebserviceSoapClient(new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue },
+                new EndpointAddress(Properties.Settings.Default.ProjectWebserviceUrl));
+        }
+
+        internal static List<NTier.BusinessLogic.Project> ServerProjects(DraroTo.ProjectWebserviceSoapClient client)
+        {
+            return SerializeHelper.Deserialize<List<NTier.BusinessLogic.Project>>(Call(() => client.ProjectList("")));
+        }
+
+        /// <summary>
+        /// The request's Xml carries the chosen project's name.
+        /// </summary>
+        internal static Project OpenServerProject(DraroTo.ProjectWebserviceSoapClient client, string name)
+        {
+            return new Project(SerializeHelper.Deserialize<wsTimeSheets>(Call(() => client.OpenProject(name))));
+        }
+
+        /// <summary>
+        /// Runs a service call off the window's thread: Mono's client may post its completion to
+        /// the window's synchronization context, which a waiting window thread never runs.
+        /// </summary>
+        private static string Call(Func<string> operation)
+        {
+            return System.Threading.Tasks.Task.Run(operation).GetAwaiter().GetResult();
         }
 
         private void ExportXml()

@@ -32,5 +32,17 @@ namespace ObroBex
         {
             printHealth();
         }
+    
+        private void outdentToolStripMenuItem_Click(object sender, EventArgs e) { OutdentSelected(); }
+
+        private void cutToolStripMenuItem_Click(object sender, EventArgs e) { Cut(true); }
+
+        private void pasteToolStripMenuItem_Click(object sender, EventArgs e) { Paste(); }
+
+        private void undoToolStripMenuItem_Click(object sender, EventArgs e) { Undo(); }
+
+        private void redoToolStripMenuItem_Click(object sender, EventArgs e) { Redo(); }
+
+        private void notesToolStripMenuItem_Click(object sender, EventArgs e) { if (Selectedcell != null) ShowNotes(Selectedcell); }
     }
 }

@@ -514,12 +514,7 @@ namespace ObroBex
                 ProjectServerData.Tasks.Where(ts => ts.IsActive).OrderBy(ts => ts.MSPTaskID).ToList().ForEach(tsk =>
                 {
                     Container.ObjectContainer.Tasks.Add(tsk);
-                    // Duration and work fields are divided by 1440 (minutes per day).
-                    tsk.Duration /= 1440;
-                    tsk.RemainingDuration /= 1440;
-                    tsk.Work = tsk.Work / 1440;
-                    tsk.ActualWork = tsk.ActualWork / 1440;
-                    tsk.RemainingWork = tsk.RemainingWork / 1440;
+                    // Duration and work fields stay in minutes, as the plan keeps them.
                     tsk.ProjectClientId = tsk.TaskId;
                     tsk.Milestone = tsk.IsMilestone;
 
@@ -529,8 +524,8 @@ namespace ObroBex
                 //--------------------------Assignments
                 foreach (NTier.BusinessLogic.Assignment item in ProjectServerData.Assignments)
                 {
-                    // Each server assignment is copied field by field, with work and overtime work
-                    // divided by 1440.
+                    // Each server assignment is copied field by field, work and overtime work in
+                    // minutes.
                     NTier.BusinessLogic.Assignment lass = new NTier.BusinessLogic.Assignment();
                     lass.MSPAssignmentUID = item.MSPAssignmentUID;
                     lass.MSPTaskUID = item.MSPTaskUID;
@@ -538,10 +533,10 @@ namespace ObroBex
                     lass.ResourceId = item.ResourceId;
                     lass.ActualCost = item.ActualCost;
                     lass.ActualOvertimeCost = item.ActualOvertimeCost;
-                    lass.ActualOvertimeWork = item.ActualOvertimeWork / 1440;
-                    lass.ActualWork = item.ActualWork / 1440;
+                    lass.ActualOvertimeWork = item.ActualOvertimeWork;
+                    lass.ActualWork = item.ActualWork;
                     lass.Cost = item.Cost;
-                    lass.Work = item.Work / 1440;
+                    lass.Work = item.Work;
                     lass.Start = item.Start;
                     lass.Finish = item.Finish;
                     lass.ActualFinish = item.ActualFinish;
@@ -551,8 +546,8 @@ namespace ObroBex
                     lass.ProjectClientId = item.AssignemntId;
                     lass.ActualCost = item.ActualCost;
                     lass.ActualOvertimeCost = item.ActualOvertimeCost;
-                    lass.ActualOvertimeWork = item.ActualOvertimeWork / 1440;
-                    lass.ActualWork = item.ActualWork / 1440;
+                    lass.ActualOvertimeWork = item.ActualOvertimeWork;
+                    lass.ActualWork = item.ActualWork;
                     lass.Start = item.Start;
                     lass.Finish = item.Finish;
                     lass.ActualFinish = item.ActualFinish;
@@ -560,7 +555,7 @@ namespace ObroBex
                     // If no task matches, FirstOrDefault yields null and this throws. The catch
                     // then ends the constructor with the remaining assignments, the critical path
                     // and the grid setup skipped.
-                    lass.ProjectClientId = Container.ObjectContainer.Tasks.Where(tt => tt.MSPTaskUID == lass.MSPAssignmentUID).FirstOrDefault().ProjectClientId;
+                    lass.ProjectClientId = Container.ObjectContainer.Tasks.Where(tt => tt.MSPTaskUID == lass.MSPTaskUID).FirstOrDefault().ProjectClientId;
                     Container.ObjectContainer.Assignments.Add(lass);
                     assCount++;
                 }

@@ -74,6 +74,7 @@ namespace ProjectWebservice
             byte[] bytes = new UTF8Encoding(false).GetBytes(reply);
             context.Response.StatusCode = status;
             context.Response.ContentType = "text/xml; charset=utf-8";
+            context.Response.KeepAlive = false;
             context.Response.ContentLength64 = bytes.Length;
             context.Response.OutputStream.Write(bytes, 0, bytes.Length);
             context.Response.Close();

@@ -56,6 +56,7 @@ public class LicenseTests : LicenceTest
             f.OK_Button.PerformClick();
         });
         Assert.Equal(DialogResult.Retry, Run(() => new AdeptLicense().OpenSplash(Countries)));
+        f.Dispose();
         Assert.Equal(new[] { "Select a Country", "Denmark", "Sweden" }, f.land.Items.Cast<string>());
         Assert.Equal(("Ann", "Sweden"), (f.FirstName.Text, (string)f.land.SelectedItem));
         Assert.Equal((false, true, true), (enabledBefore, enabledAfter, openAfterBadEmail));
@@ -85,7 +86,7 @@ public class LicenseTests : LicenceTest
         inforation info = null;
         Then(() => (info = Open<inforation>()).Close());
         Run(() => { f.Button1.PerformClick(); return 0; });
-        Assert.NotNull(info);
+        info.Dispose();
         f.Computerkey.Text = "COMPUTER-1";
         f.Button2.PerformClick();
         Assert.Equal(2, Boxes.Count);

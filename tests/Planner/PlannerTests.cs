@@ -172,6 +172,8 @@ public class PlannerTests : IDisposable
         Assert.Equal((D(1), D(2), "1", 1), (b.StartDate, c.StartDate, Row(2).GetCell(12).Content.Value, Bar(1).LinkStartCount));
         Edit(1, 7, D(3));
         Assert.Equal((D(4), D(7)), (b.StartDate, c.StartDate));
+        Edit(1, 5, "5");
+        Assert.Equal((D(7), D(8), (object)D(8)), (b.StartDate, c.StartDate, Row(3).GetCell(6).Content.Value));
         Edit(1, 12, "3");
         Assert.Equal(2, P.TaskLinks.Count);
         Assert.Equal("", Row(1).GetCell(12).Content.Value);
@@ -249,7 +251,7 @@ public class PlannerTests : IDisposable
     public void A_plan_opened_from_an_mpp_file_cannot_be_edited()
     {
         P.Close();
-        P = new Project(Path.Combine(Path.GetDirectoryName(GetType().Assembly.Location), "../../../data/sample.mpp"));
+        P = new Project(Path.Combine(Path.GetDirectoryName(GetType().Assembly.Location), "data/sample.mpp"));
         Global.currProject = P;
         P.Show();
         var name = Row(1).GetCell(4).Content.Value;

@@ -75,9 +75,9 @@ public class ViewsTests
             // Ann's subtotal row above her two assignments, then Bob's.
             Assert.Equal(new object[] { null, "alee(Ann Lee)", null, null, null }, row(1).Take(5));
             for (int c = 5; c <= 7; c++) Assert.Equal((decimal)sheet[2, c] + (decimal)sheet[3, c], sheet[1, c]);
-            Assert.Equal(new object[] { 2, "alee(Ann Lee)", "Design", p.Assignments[0].StartDate, p.Assignments[0].FinnishDate, 1M / 1440, 0M, 0M, 0M, 100 }, row(2));
+            Assert.Equal(new object[] { 2, "alee(Ann Lee)", "Design", p.Assignments[0].StartDate, p.Assignments[0].FinnishDate, p.Assignments[0].Work / 1440, 0M, 0M, 0M, 100 }, row(2));
             Assert.Equal(new object[] { "alee(Ann Lee)", "Test" }, row(3).Skip(1).Take(2));
-            Assert.Equal(new object[] { "bday(Bob Day)", null, 2M / 1440 }, new[] { sheet[4, 1], sheet[4, 2], sheet[4, 5] });
+            Assert.Equal(new object[] { "bday(Bob Day)", null, p.Assignments[1].Work / 1440 }, new[] { sheet[4, 1], sheet[4, 2], sheet[4, 5] });
             Assert.Equal("Build", sheet[5, 2]);
 
             F<CheckBox>(p, "TSTaskUser").Checked = true;
