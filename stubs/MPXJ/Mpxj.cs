@@ -9,10 +9,11 @@ namespace net.sf.mpxj
     /// <summary>A length of time in days (working days of the plan's MinutesPerDay).</summary>
     public class Duration
     {
-        readonly double days;
-        internal Duration(double days) { this.days = days; }
-        public double getDuration() => days;
-        public string toString() => days.ToString("0.0###", CultureInfo.InvariantCulture) + "d";
+        readonly double value;
+        readonly string unit;
+        internal Duration(double value, string unit) { this.value = value; this.unit = unit; }
+        public double getDuration() => value;
+        public string toString() => value.ToString("0.0###", CultureInfo.InvariantCulture) + unit;
         public override string ToString() => toString();
     }
 

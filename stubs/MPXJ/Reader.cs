@@ -50,9 +50,9 @@ namespace net.sf.mpxj.reader
                     start = ToDate(Text(e, "Start")),
                     finish = ToDate(Text(e, "Finish")),
                     duration = ToDuration(Text(e, "Duration")),
-                    work = ToDuration(Text(e, "Work")),
-                    actualWork = ToDuration(Text(e, "ActualWork")),
-                    remainingWork = ToDuration(Text(e, "RemainingWork")),
+                    work = ToWork(Text(e, "Work")),
+                    actualWork = ToWork(Text(e, "ActualWork")),
+                    remainingWork = ToWork(Text(e, "RemainingWork")),
                     summary = ToBool(Text(e, "Summary")),
                     milestone = ToBool(Text(e, "Milestone")),
                     percentWorkComplete = new Double(ToDouble(Text(e, "PercentWorkComplete"), 0)),
@@ -85,9 +85,9 @@ namespace net.sf.mpxj.reader
                     start = ToDate(Text(e, "Start")),
                     finish = ToDate(Text(e, "Finish")),
                     units = new Double(ToDouble(Text(e, "Units"), 1) * 100),
-                    work = ToDuration(Text(e, "Work")),
-                    actualWork = ToDuration(Text(e, "ActualWork")),
-                    remainingWork = ToDuration(Text(e, "RemainingWork")),
+                    work = ToWork(Text(e, "Work")),
+                    actualWork = ToWork(Text(e, "ActualWork")),
+                    remainingWork = ToWork(Text(e, "RemainingWork")),
                 });
             }
             return file;
@@ -107,6 +107,9 @@ namespace net.sf.mpxj.reader
         static Date ToDate(string s) => string.IsNullOrEmpty(s) ? null : new Date(System.DateTime.Parse(s, CultureInfo.InvariantCulture));
 
         // An ISO duration such as PT16H0M0S, in working days of the plan; a missing one is 0 days.
-        Duration ToDuration(string s) => new Duration(s == null ? 0 : XmlConvert.ToTimeSpan(s).TotalMinutes / minutesPerDay);
+        Duration ToDuration(string s) => new Duration(s == null ? 0 : XmlConvert.ToTimeSpan(s).TotalMinutes / minutesPerDay, "d");
+
+        // Work, as the file keeps it, in hours.
+        static Duration ToWork(string s) => new Duration(s == null ? 0 : XmlConvert.ToTimeSpan(s).TotalHours, "h");
     }
 }
