@@ -50,7 +50,7 @@ namespace ObroBex
                 GridNode node = level == 1 ? roots.AddNode() : parents[level - 2].SubNodes.AddNode();
                 parents.RemoveRange(level - 1, parents.Count - level + 1);
                 parents.Add(node);
-                TimeItem bar = AddRow(node, tsk, i + 1, rowOf);
+                TimeItem bar = AddRow(node, tsk, rowOf);
                 if (bar != null && tsk.MSPTaskEUID > 0) bars[tsk.MSPTaskEUID.Value] = bar;
             }
             foreach (TaskLink link in Plan.TaskLinks)
@@ -62,15 +62,15 @@ namespace ObroBex
                     line.TimeItemLinkStyle = TimeItemLinkStyle.RightStartLeftStop;
                 }
             Plan.addRows();
-            if (selected > 0) Plan.SelectedClickedRow = RowAt(roots, selected);
+            if (selected > 0) Plan.SelectedClickedRow = WBSOrdering.FindRow(roots, 0, selected);
         }
 
-        /// <summary>Fills one task's row and bar; a blank row (a task not yet scheduled) gets only its numbers.</summary>
-        static TimeItem AddRow(GridNode node, Task tsk, int row, Dictionary<int, int> rowOf)
+        /// <summary>
+        /// Fills one task's row and bar; a blank row (a task not yet scheduled) gets only its unique
+        /// id. Row numbers come from addRows, which numbers every row after the drawing.
+        /// </summary>
+        static TimeItem AddRow(GridNode node, Task tsk, Dictionary<int, int> rowOf)
         {
-            node.GetCell(0).Content.Value = row;
-            tsk.UID = tsk.TSortOrder = row;
-            tsk.MSPTaskID = row;
             if (tsk.MSPTaskEUID > 0) node.GetCell(1).Content.Value = tsk.MSPTaskEUID.Value;
             if (tsk.StartDate == DateTime.MinValue) return null;
             decimal work = (tsk.Work ?? 0) / 1440, remaining = tsk.RemainingWork / 1440;
@@ -106,17 +106,6 @@ namespace ObroBex
                 if (Filter.IIsSummary > 0 && tsk.IsSummary != (Filter.IIsSummary == 1)) node.Visible = false;
             }
             return bar;
-        }
-
-        static GridNode RowAt(GridNodes nodes, int row)
-        {
-            for (int i = 0; i < nodes.Count; i++)
-            {
-                if (nodes[i].GetCell(0).Content.Value as int? == row) return nodes[i];
-                GridNode found = RowAt(nodes[i].SubNodes, row);
-                if (found != null) return found;
-            }
-            return null;
         }
 
         /// <summary>The selected rows, top to bottom; the clicked row when none is marked.</summary>
@@ -161,13 +150,19 @@ namespace ObroBex
             return false;
         }
 
-        /// <summary>The row whose column 1 holds the task's unique id, searched depth-first; null if none.</summary>
+        /// <summary>The row whose column 1 holds the task's unique id; null if none.</summary>
         internal static GridNode GetNodeByTaskUId(int taskUid, GridNodes nodes)
+        {
+            return FindRow(nodes, 1, taskUid);
+        }
+
+        /// <summary>The first row, depth-first, whose given column holds the value; null if none.</summary>
+        internal static GridNode FindRow(GridNodes nodes, int column, int value)
         {
             for (int i = 0; i < nodes.Count; i++)
             {
-                if (nodes[i].GetCell(1).Content.Value as int? == taskUid) return nodes[i];
-                GridNode found = GetNodeByTaskUId(taskUid, nodes[i].SubNodes);
+                if (nodes[i].GetCell(column).Content.Value as int? == value) return nodes[i];
+                GridNode found = FindRow(nodes[i].SubNodes, column, value);
                 if (found != null) return found;
             }
             return null;
