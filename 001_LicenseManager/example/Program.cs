@@ -19,6 +19,7 @@ static class Program
         Console.WriteLine("isDemo:         " + license.isDemo);
         Console.WriteLine("EvaluationText: " + license.EvaluationText);
         Console.WriteLine("OpenSplash:     " + license.OpenSplash(File.ReadAllText(args[0])));
-        Console.WriteLine("Splash:         " + new Splash().ShowDialog());
+        using var splash = new Splash();
+        Console.WriteLine("Splash:         " + splash.ShowDialog());
     }
 }

@@ -26,7 +26,7 @@ public class AdeptLicense
 
     public DialogResult OpenSplash(string XmlCounry)
     {
-        var userinfo = new Userinfo();
+        using var userinfo = new Userinfo();
         userinfo.XMLData = XmlCounry;
         return userinfo.ShowDialog();
     }

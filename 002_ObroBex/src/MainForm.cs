@@ -56,7 +56,7 @@ namespace ObroBex
 
         private void OpenFile()
         {
-            using (var dialog = new OpenFileDialog { Filter = "Project files (*.mpp;*.prj;*.xml)|*.mpp;*.prj;*.xml|All files|*.*" })
+            using (var dialog = new OpenFileDialog { Filter = "Project files (*.mpp;*.prj)|*.mpp;*.prj|All files|*.*" })
                 if (dialog.ShowDialog(this) == DialogResult.OK) ShowProject(new Project(dialog.FileName));
         }
 

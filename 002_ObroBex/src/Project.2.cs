@@ -257,6 +257,7 @@ namespace ObroBex
                     task.StartDate = startday;
 
                     var node = WBSOrdering.GetNodeByTaskUId((int)task.MSPTaskEUID, gantt1.Grid.GridStructure.RootNodes);
+                    node.GetCell(6).Content.Value = startday;
                     // Column 6 is the start date; pushing it through the rules recomputes the
                     // successor's finish, which the recursive call then carries forward.
                     task = UpdateGridCellChange(node, 6, ProjectRules.ChangedBy.Task, true);

@@ -318,6 +318,7 @@ namespace ObroBex
                         ReArrangeWBS( true);
                         ArrangeCells(gantt1.Grid.GridStructure.RootNodes, 0);
                         SelectedLink = null;
+                        Container.Backup();
                     }
                 }
                 }

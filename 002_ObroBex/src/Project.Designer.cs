@@ -237,7 +237,7 @@ namespace ObroBex
             // 
             // c1FlexResoursesheet
             // 
-            this.c1FlexResoursesheet.ColumnInfo = "10,1,0,0,0,85,Columns:0{Width:30;}\t1{Width:150;Caption:\"Resource / task\";}\t2{Width:150;Caption:\"Task / resource\";}\t3{Caption:\"Start\";}\t4{Caption:\"Finish\";}\t5{Caption:\"Work (d)\";}\t6{Caption:\"Actual (d)\";}\t7{Caption:\"Remaining (d)\";}\t8{Caption:\"% work\";}\t9{Caption:\"Units\";}\t";
+            this.c1FlexResoursesheet.ColumnInfo = "10,1,0,0,0,85,Columns:0{Width:30;}\t1{Width:150;Caption:\"Resource / task\";}\t2{Width:150;Caption:\"Task / resource\";}\t3{Caption:\"Start\";}\t4{Caption:\"Finish\";}\t5{Caption:\"Work (d)\";Format:\"0.##\";}\t6{Caption:\"Actual (d)\";Format:\"0.##\";}\t7{Caption:\"Remaining (d)\";Format:\"0.##\";}\t8{Caption:\"% work\";}\t9{Caption:\"Units\";}\t";
             this.c1FlexResoursesheet.Dock = System.Windows.Forms.DockStyle.Fill;
             this.c1FlexResoursesheet.Name = "c1FlexResoursesheet";
             this.c1FlexResoursesheet.Rows.DefaultSize = 17;
@@ -570,6 +570,7 @@ namespace ObroBex
             this.PredessorFlex.Name = "PredessorFlex";
             this.PredessorFlex.Rows.DefaultSize = 17;
             this.PredessorFlex.TabIndex = 0;
+            this.PredessorFlex.AfterEdit += new C1.Win.C1FlexGrid.RowColEventHandler(this.PredessorFlex_AfterEdit);
             // 
             // contextMenuStrip1
             // 

@@ -276,6 +276,22 @@ namespace ObroBex
         }
 
         /// <summary>
+        /// A task picked in the Predecessors tab's combo ("3: Temp", its row number first) joins the
+        /// current task's Predecessors cell, which then takes the Gantt's predecessor path.
+        /// </summary>
+        void PredessorFlex_AfterEdit(object sender, C1.Win.C1FlexGrid.RowColEventArgs e)
+        {
+            string text = Convert.ToString(PredessorFlex[e.Row, e.Col]);
+            int colon = text.IndexOf(':');
+            GridNode node = CurrentTask?.MSPTaskEUID == null ? null : WBSOrdering.GetNodeByTaskUId(CurrentTask.MSPTaskEUID.Value, gantt1.Grid.GridStructure.RootNodes);
+            if (isreadOnly || e.Col != 1 || colon < 0 || node == null) return;
+            node.GetCell(12).Content.Value = node.GetCell(12).Content.Value + ";" + text.Substring(0, colon);
+            SelectAssignement(UpdateGridCellChange(node, 12, ProjectRules.ChangedBy.Task, true));
+            Container.Backup();
+            RefreshProject();
+        }
+
+        /// <summary>
         /// Delete (false) removes the clicked link or the selected task, asking first; Shift+Delete
         /// (true) cuts the selected task with its subtasks: they and their assignments go to the
         /// clipboard (Container.CopyTasks/CopyAssignments) and leave the plan with their links.
@@ -287,7 +303,6 @@ namespace ObroBex
             if (!clipboard || SelectedLink != null)
             {
                 DeleteTask();
-                if (Tasks.Count != count) Container.Backup();
                 return;
             }
             var tsk = Tasks.FirstOrDefault(t => t.TSortOrder == (SelectedClickedRow?.GetCell(0).Content.Value as int? ?? 0));

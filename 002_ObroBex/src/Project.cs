@@ -537,6 +537,9 @@ namespace ObroBex
                     lass.ActualWork = item.ActualWork;
                     lass.Cost = item.Cost;
                     lass.Work = item.Work;
+                    lass.RemainingWork = item.RemainingWork;
+                    lass.WorkPercent = item.WorkPercent;
+                    lass.IsActive = item.IsActive;
                     lass.Start = item.Start;
                     lass.Finish = item.Finish;
                     lass.ActualFinish = item.ActualFinish;

@@ -38,9 +38,9 @@ public class MainWindowTests
     public void ExportWritesTasksResourcesAssignmentsAndTheLink()
     {
         using var project = new ObroBex.Project();
-        project.ActiveProject = new NTier.BusinessLogic.Project { Name = "Plan", ProjectStart = Monday, ProjectFinish = Monday.AddDays(2) };
+        project.ActiveProject = new NTier.BusinessLogic.Project { Name = "Plan", ProjectStart = Monday, ProjectFinish = Monday.AddDays(2), DailyWorkinghours = 7.5M };
         project.Tasks = Plan();
-        project.TaskLinks = new List<TaskLink> { new TaskLink { PredecessorEUID = 2, SuccessorEUID = 3 } };
+        project.TaskLinks = new List<TaskLink> { new TaskLink { PredecessorEUID = 1, SuccessorEUID = 3 }, new TaskLink { PredecessorEUID = 2, SuccessorEUID = 3 } };
         project.Ressources = new List<user> { new user { UserId = 7, FirstName = "Anna", LastName = "Berg" } };
         project.Assignments = new List<Assignment> { new Assignment { MSPTaskUID = 2, ProjectClientId = 1, Work = 960, StartDate = Monday, FinnishDate = Monday.AddDays(1) } };
         string path = Path.GetTempFileName();
@@ -51,11 +51,13 @@ public class MainWindowTests
         Assert.Equal(new[] { "Design", "Draft", "Review" }, tasks.Select(t => (string)t.Element(Ns + "Name")));
         Assert.Equal("PT16H0M0S", (string)tasks[1].Element(Ns + "Duration"));
         Assert.Equal("PT2H0M0S", (string)tasks[1].Element(Ns + "Work"));
-        Assert.Equal("2", (string)tasks[2].Element(Ns + "PredecessorLink").Element(Ns + "PredecessorUID"));
+        Assert.Equal(new[] { "1", "2" }, tasks[2].Elements(Ns + "PredecessorLink").Select(l => (string)l.Element(Ns + "PredecessorUID")));
         Assert.Null(tasks[1].Element(Ns + "PredecessorLink"));
         Assert.Equal("Anna Berg", (string)root.Element(Ns + "Resources").Element(Ns + "Resource").Element(Ns + "Name"));
         var assignment = root.Element(Ns + "Assignments").Element(Ns + "Assignment");
         Assert.Equal("2", (string)assignment.Element(Ns + "TaskUID"));
+        // The export's own 8-hour day leaves the plan's day as it was.
+        Assert.Equal(7.5M, project.ActiveProject.DailyWorkinghours);
         Assert.Equal("1", (string)assignment.Element(Ns + "ResourceUID"));
     }
 

@@ -174,6 +174,8 @@ public class PlannerTests : IDisposable
         Assert.Equal((D(4), D(7)), (b.StartDate, c.StartDate));
         Edit(1, 5, "5");
         Assert.Equal((D(7), D(8), (object)D(8)), (b.StartDate, c.StartDate, Row(3).GetCell(6).Content.Value));
+        Edit(1, 5, "1");
+        Assert.Equal((D(1), D(2)), (b.StartDate, c.StartDate));
         Edit(1, 12, "3");
         Assert.Equal(2, P.TaskLinks.Count);
         Assert.Equal("", Row(1).GetCell(12).Content.Value);
@@ -212,6 +214,18 @@ public class PlannerTests : IDisposable
         Key(Keys.Alt | Keys.Back);
         Assert.Empty(P.Tasks);
         Assert.Null(Row(1).GetCell(4).Content.Value);
+
+        // A delete from the context menu is one step of its own.
+        Name("A", "T");
+        Select(2);
+        Call(P, "toolStripMenuItem1_Click", null, EventArgs.Empty);
+        Edit(1, 4, "B");
+        Key(Keys.Alt | Keys.Back);
+        Assert.Equal(new[] { "A" }, P.Tasks.Select(t => t.TaskName));
+        Key(Keys.Alt | Keys.Back);
+        Assert.Equal(new[] { "A", "T" }, P.Tasks.Select(t => t.TaskName));
+        Assert.Equal(new[] { "Delete T ?" }, boxes);
+        boxes.Clear();
     }
 
     [Fact]
@@ -234,6 +248,33 @@ public class PlannerTests : IDisposable
             settings.ColShows = "101111111101100010";
             settings.Save();
         }
+
+        // A first save under a fresh home keeps the service address for the next start (a domain
+        // of its own, as Mono keeps the settings' folder for the life of one).
+        string home = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString()), data = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+        Environment.SetEnvironmentVariable("XDG_DATA_HOME", home);
+        try
+        {
+            Func<CrossAppDomainDelegate, string> start = body =>
+            {
+                var domain = AppDomain.CreateDomain("start", null, new AppDomainSetup { ApplicationBase = Path.GetDirectoryName(typeof(Project).Assembly.Location) });
+                domain.DoCallBack(body);
+                var url = (string)domain.GetData("url");
+                AppDomain.Unload(domain);
+                return url;
+            };
+            start(() =>
+            {
+                ObroBex.Properties.Settings.Default.ColShows = "101111111001100010";
+                ObroBex.Properties.Settings.Default.Save();
+            });
+            Assert.Equal(("http://127.0.0.1:8731/", true), (start(() => AppDomain.CurrentDomain.SetData("url", ObroBex.Properties.Settings.Default.ProjectWebserviceUrl)), Directory.Exists(home)));
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", data);
+            if (Directory.Exists(home)) Directory.Delete(home, true);
+        }
     }
 
     [Fact]
@@ -241,10 +282,17 @@ public class PlannerTests : IDisposable
     {
         Name("A", "B", "C");
         Edit(2, 12, "1");
+        Edit(3, 5, "3");
         Call(P, "gantt1_OnGridMouseDown", P.Gantt, new MouseEventArgs(MouseButtons.Left, 1, 200, 45, 0));
         var grid = (C1FlexGrid)P.GetType().GetField("PredessorFlex", Any).GetValue(P);
         Assert.Equal((2, (object)2, "B", (object)1), (grid.Rows.Count, grid[1, 0], grid[1, 1], grid[1, 2]));
         Assert.Equal("3: C|", grid.Cols[1].ComboList);
+
+        // Picking "3: C" makes C a predecessor of B, the current task.
+        grid[1, 1] = "3: C";
+        ((RowColEventHandler)typeof(C1FlexGrid).GetField("AfterEdit", Any).GetValue(grid))(grid, new RowColEventArgs(1, 1));
+        Assert.Equal(new[] { 1, 3 }, P.TaskLinks.Where(l => l.SuccessorEUID == 2).Select(l => l.PredecessorEUID.Value));
+        Assert.Equal((D(3), 1, "1;3", "B", ""), (P.Tasks[1].StartDate, Bar(3).LinkStartCount, Row(2).GetCell(12).Content.Value, grid[1, 1], grid.Cols[1].ComboList));
     }
 
     [Fact]

@@ -29,7 +29,7 @@ public class ViewsTests
         // Assignment uids equal their task's uid, so the load also passes where it still
         // looks tasks up by assignment uid (Project.cs, the server constructor).
         Func<int, int, int, Assignment> ass = (t, res, units) => new Assignment
-        { MSPAssignmentUID = t, MSPTaskUID = t, ResourceId = res, Units = units, Work = 1440 * t, Start = tasks[t - 1].StartDate, Finish = tasks[t - 1].FinnishDate };
+        { MSPAssignmentUID = t, MSPTaskUID = t, ResourceId = res, Units = units, Work = 1440 * t, RemainingWork = 480 * t, WorkPercent = 25 * t, IsActive = true, Start = tasks[t - 1].StartDate, Finish = tasks[t - 1].FinnishDate };
         return new wsTimeSheets
         {
             Project = new NTier.BusinessLogic.Project { Name = "Plan", ProjectStart = Mon, ProjectFinish = Mon.AddDays(11), DailyWorkinghours = 7.5M },
@@ -75,7 +75,7 @@ public class ViewsTests
             // Ann's subtotal row above her two assignments, then Bob's.
             Assert.Equal(new object[] { null, "alee(Ann Lee)", null, null, null }, row(1).Take(5));
             for (int c = 5; c <= 7; c++) Assert.Equal((decimal)sheet[2, c] + (decimal)sheet[3, c], sheet[1, c]);
-            Assert.Equal(new object[] { 2, "alee(Ann Lee)", "Design", p.Assignments[0].StartDate, p.Assignments[0].FinnishDate, p.Assignments[0].Work / 1440, 0M, 0M, 0M, 100 }, row(2));
+            Assert.Equal(new object[] { 2, "alee(Ann Lee)", "Design", p.Assignments[0].StartDate, p.Assignments[0].FinnishDate, p.Assignments[0].Work / 1440, 0M, 480M / 1440, 25M, 100 }, row(2));
             Assert.Equal(new object[] { "alee(Ann Lee)", "Test" }, row(3).Skip(1).Take(2));
             Assert.Equal(new object[] { "bday(Bob Day)", null, p.Assignments[1].Work / 1440 }, new[] { sheet[4, 1], sheet[4, 2], sheet[4, 5] });
             Assert.Equal("Build", sheet[5, 2]);
@@ -144,13 +144,17 @@ public class ViewsTests
             var chart = F<C1Chart>(p, "c1CharHealth");
             var tasks = F<CheckedListBox>(p, "cmbTasks");
             Assert.Equal(new[] { Language.GetText("wholeproject"), "Design", "Build", "Test" }, tasks.Items.Cast<NTier.BusinessLogic.Task>().Select(t => t.TaskName));
+            tasks.SetItemChecked(0, true);
             tasks.SetItemChecked(2, true);
             F<CheckBox>(p, "cbkprojected").Checked = F<CheckBox>(p, "chbforecast").Checked = true;
             F<Button>(p, "btnUpdateHealth").PerformClick();
             Assert.Empty(Series(chart));
 
             Call(p, "UpdateHealth");
-            Assert.Equal(new[] { "actualremaining", "projectedremaing", "prognoseremaing" }.Select(k => Language.GetText(k) + "-Build"), Series(chart).Select(s => s.Label));
+            var labels = new[] { "actualremaining", "projectedremaing", "prognoseremaing" }.Select(k => Language.GetText(k) + "-");
+            Assert.Equal(labels.Select(l => l + Language.GetText("Project").Replace("&", "")).Concat(labels.Select(l => l + "Build")), Series(chart).Select(s => s.Label));
+            // The whole project sums the work of its active assignments.
+            Assert.NotEqual(0.0, Series(chart)[0].Y[0]);
 
             var errors = F<ErrorProvider>(p, "errorProvider1");
             var interval = F<TextBox>(p, "dayinterval");

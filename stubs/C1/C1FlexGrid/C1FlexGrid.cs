@@ -100,6 +100,8 @@ namespace C1.Win.C1FlexGrid
         public string ComboList { get; set; } = "";
         public bool AllowMerging { get; set; }
         public TextAlignEnum TextAlign { get; set; }
+        /// <summary>.NET format string the column's values are painted with; the stored values keep their precision.</summary>
+        public string Format { get; set; } = "";
         public CellStyle StyleNew => Style ?? (Style = new CellStyle());
     }
 
@@ -199,7 +201,7 @@ namespace C1.Win.C1FlexGrid
         /// <summary>
         /// The designer's column declaration: "count,fixedRows,fixedCols,...,Columns:" then per column
         /// "index{Key:Value;...}" separated by tabs. Width, Caption (the text of row 0), DataType
-        /// (System.Boolean makes check boxes), AllowEditing and Visible are read; other keys are ignored.
+        /// (System.Boolean makes check boxes), AllowEditing, Visible and Format are read; other keys are ignored.
         /// </summary>
         public string ColumnInfo
         {
@@ -230,6 +232,7 @@ namespace C1.Win.C1FlexGrid
                             case "DataType": col.DataType = Type.GetType(v); break;
                             case "AllowEditing": col.AllowEditing = bool.Parse(v); break;
                             case "Visible": col.Visible = bool.Parse(v); break;
+                            case "Format": col.Format = v; break;
                         }
                     }
                 }
@@ -345,7 +348,8 @@ namespace C1.Win.C1FlexGrid
             bool number = data != null && !(data is bool) && (data.GetType().IsPrimitive || data is decimal);
             var align = col.TextAlign == TextAlignEnum.CenterCenter ? TextFormatFlags.HorizontalCenter
                 : col.TextAlign == TextAlignEnum.RightCenter || (col.TextAlign == TextAlignEnum.GeneralCenter && number) ? TextFormatFlags.Right : TextFormatFlags.Left;
-            TextRenderer.DrawText(g, Convert.ToString(data), font, Rectangle.Inflate(rc, -2, 0), fore.IsEmpty ? ForeColor : fore,
+            string text = number && !isFixed && col.Format != "" ? ((IFormattable)data).ToString(col.Format, null) : Convert.ToString(data);
+            TextRenderer.DrawText(g, text, font, Rectangle.Inflate(rc, -2, 0), fore.IsEmpty ? ForeColor : fore,
                 align | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis);
         }
 

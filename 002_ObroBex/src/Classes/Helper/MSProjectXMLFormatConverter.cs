@@ -101,11 +101,9 @@ namespace ObroBex.Classes.Helper
                // Only the file name is kept, without the directory. It becomes the project Name
                // element and is also stored in xmlTextFilePath.
                String savePath = System.IO.Path.GetFileName(FileName);
-               // The export assumes an 8-hour working day. The value is written back onto the
-               // caller's Project object, so the caller sees the change after this method returns.
+               // The export assumes an 8-hour working day; the caller's Project is left as it is.
                // The Duration and RemainingDuration conversions below depend on this value.
                decimal dailyWorkingHours = 8;
-               project.DailyWorkinghours = dailyWorkingHours;
                
 
                XmlDocument newDoc = new XmlDocument();
@@ -462,7 +460,7 @@ namespace ObroBex.Classes.Helper
                    // Duration is divided by 1440 and multiplied by the hours per day, then rounded
                    // to 2 decimals before being split into hours and minutes. For example, a
                    // Duration of 2880 gives 2 * 8 = 16, which is written as PT16H0M0S.
-                   decimal durationValue = Math.Round(Convert.ToDecimal(task.Duration / 1440) * project.DailyWorkinghours, 2);
+                   decimal durationValue = Math.Round(Convert.ToDecimal(task.Duration / 1440) * dailyWorkingHours, 2);
                    decimal hourPart = getHourOrMinutePart(durationValue, true, false);
                    decimal minutePArt = getHourOrMinutePart(durationValue, false, true);
                    XmlText durationText = newDoc.CreateTextNode(String.Format("PT{0}H{1}M0S", hourPart, minutePArt));
@@ -701,7 +699,7 @@ namespace ObroBex.Classes.Helper
                    // RemainingDuration uses the same scaling as Duration but without the 2-decimal
                    // rounding, so the minute part can differ slightly from the Duration element.
                    decimal remainingDurationDecimal = Convert.ToDecimal(task.Duration) / 1440 *
-                       project.DailyWorkinghours;
+                       dailyWorkingHours;
                    decimal remainingDurationHourPart = getHourOrMinutePart(remainingDurationDecimal, true, false);
                    decimal remainingDurationMinutePart = getHourOrMinutePart(remainingDurationDecimal, false, true);
                    XmlText taskRemainingDurationText = newDoc.CreateTextNode(String.Format("PT{0}H{1}M0S", remainingDurationHourPart, remainingDurationMinutePart));
@@ -792,6 +790,7 @@ namespace ObroBex.Classes.Helper
 
                    bool taskLinkPresent = false;
                    XmlElement taskPredecessorLink = null;
+                   XmlDocumentFragment taskPredecessorLinks = newDoc.CreateDocumentFragment();
 
 
                    // Links are matched on ClientTaskID against the task's MSPTaskEUID. For a
@@ -801,8 +800,8 @@ namespace ObroBex.Classes.Helper
                    {
                        taskLinkPresent = true;
 
-                       // Each matching link builds a new PredecessorLink element, and
-                       // taskPredecessorLink is reassigned on every iteration.
+                       // Each matching link builds its own PredecessorLink element, gathered in
+                       // taskPredecessorLinks.
                        taskPredecessorLink = newDoc.CreateElement("PredecessorLink");
 
                        XmlElement taskPredUID = newDoc.CreateElement("PredecessorUID");
@@ -834,6 +833,7 @@ namespace ObroBex.Classes.Helper
                        taskPredecessorLink.AppendChild(taskTaskCrossProject);
                        taskPredecessorLink.AppendChild(taskLink);
                        taskPredecessorLink.AppendChild(taskLagFormative);
+                       taskPredecessorLinks.AppendChild(taskPredecessorLink);
                     }
 
                    XmlElement taskActuaWorkProtected = newDoc.CreateElement("ActualWorkProtected");
@@ -921,10 +921,9 @@ namespace ObroBex.Classes.Helper
                    elemTask.AppendChild(taskBCWP);
                    elemTask.AppendChild(taskPhyscalPercentageComplete);
                    elemTask.AppendChild(taskEarnedValueMethod);
-                   // Only the taskPredecessorLink element held after the loop is attached to the
-                   // task.
+                   // Every PredecessorLink element built in the loop is attached to the task.
                    if (taskLinkPresent)
-                        elemTask.AppendChild(taskPredecessorLink);
+                        elemTask.AppendChild(taskPredecessorLinks);
                    elemTask.AppendChild(taskActuaWorkProtected);
                    elemTask.AppendChild(taskActualOvertimeProjected);
 
