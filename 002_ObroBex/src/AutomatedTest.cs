@@ -49,28 +49,27 @@ namespace ObroBex
             string strError = "";
             int gtask = getTotalGantTask(gannt1.Grid.GridStructure.RootNodes);
             if (Tasks.Count != gtask)
-                strError = "T=" + Tasks.Count + "<>G" + gannt1.Grid.GridStructure.RootNodes.Count;
+                strError = "T=" + Tasks.Count + "<>G" + gtask;
             foreach(Task t in Tasks)
             {
                 int TUid=(int)t.MSPTaskID;
-                // A null result (task absent from the tree) makes the next line throw.
+                // A task absent from the tree has no node and is reported as missing below.
                 PlexityHide.GTP.GridNode node= GetGridByUid(gannt1.Grid.GridStructure.RootNodes, TUid);
-                int? MSPTaskEUID = (int?)node.GetCell(1).Content.Value;
+                int? MSPTaskEUID = (int?)node?.GetCell(1).Content.Value;
                 if (MSPTaskEUID != null)
                 {
                     string MSPTaskEName = (string)node.GetCell(4).Content.Value;
-                    // Cell 1 is compared with the stored external ID; t.MSPTaskEUID.Value throws
-                    // when that is null.
-                    if (MSPTaskEUID != t.MSPTaskEUID.Value)
+                    // Cell 1 is compared with the stored external ID; a null one is a mismatch.
+                    if (MSPTaskEUID != t.MSPTaskEUID)
                     {
-                        strError += "ID:" + TUid + " TUID" + t.MSPTaskEUID.Value + ": GUID:" + MSPTaskEUID.Value + "\n";
+                        strError += "ID:" + TUid + " TUID" + t.MSPTaskEUID + ": GUID:" + MSPTaskEUID.Value + "\n";
                         strError += t.TaskName + " : " + MSPTaskEName  ;
                         strError += "----------------------------------------------------------------------------------------------\n\n";
                     }
                 }
                 else if(t.StartDate > DateTime.MinValue)
                 {
-                    strError += "ID:"+TUid+" TUID" + t.MSPTaskEUID.Value + ": GUID:MISSING\n";
+                    strError += "ID:"+TUid+" TUID" + t.MSPTaskEUID + ": GUID:MISSING\n";
                     strError += t.TaskName+"\n";
                     strError += "----------------------------------------------------------------------------------------------\n\n";
                 }

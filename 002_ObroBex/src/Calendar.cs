@@ -134,9 +134,9 @@ namespace ObroBex
                 offset++;
                 offset += isWeekend(Date.AddDays(1), direction);
             }
-            // The user calendar is checked on Date alone; later days in the run use the
-            // organisation calendar only.
-            if (isDateHolliday(Date, username))
+            // The user calendar is checked on Date alone, when the organisation calendar has not
+            // counted it already; later days in the run use the organisation calendar only.
+            else if (isDateHolliday(Date, username))
                 offset++;
             return offset;
         }

@@ -420,6 +420,7 @@ namespace ObroBex
         /// </summary>
         void gantt1_OnTimeItem_StartValueResize(Gantt aGantt, TimeItemEventArgs e)
         {
+            if (isreadOnly) return;
             // LineResized stays true while this handler runs and is reset after the catch, so it
             // is cleared even when the update fails.
             ProjectObject.LineResized = true;
@@ -444,7 +445,7 @@ namespace ObroBex
                     // first working day after it.
                     if (Preds.FinnishDate > newValue)
                     {
-                        newValue = Calendar.AddDate(true, Preds.FinnishDate, true).AddDays(1);
+                        newValue = Calendar.AddDate(true, Preds.FinnishDate, true).AddDays(1 + Calendar.isWeekend(Preds.FinnishDate.Date.AddDays(1), Calendar.Direction.Right));
                     }
                 }
                 ProjectObject.Task = tsk;
@@ -492,6 +493,7 @@ namespace ObroBex
         /// </summary>
         void gantt1_OnTimeItem_StopValueResize(Gantt aGantt, TimeItemEventArgs e)
         {
+            if (isreadOnly) return;
             ProjectObject.LineResized = true;
             try
             {

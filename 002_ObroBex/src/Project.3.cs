@@ -173,6 +173,7 @@ namespace ObroBex
                 if (wbs_local.StartsWith(wbs)) break;
 
                 if (ReturnNode.HasSubNodes) ReturnNode = FindMatch(ReturnNode, wbs);
+                if (((string)ReturnNode.GetCell(14).Content.Value).StartsWith(wbs)) break;
 
             }     
             return ReturnNode;
@@ -230,7 +231,7 @@ namespace ObroBex
 
                     string deletestr = Language.GetText("Delete");
 
-                    DialogResult dr = MessageBox.Show(string.Format("{0} {1} ?", deletestr, rt.TaskName), "", MessageBoxButtons.YesNo);
+                    DialogResult dr = MessageBox.Show(string.Format("{0} {1} ?", deletestr, rt?.TaskName), "", MessageBoxButtons.YesNo);
 
                     if (dr == DialogResult.Yes)
                     {
@@ -426,7 +427,7 @@ namespace ObroBex
                 // abandoned.
                 if (rtAbove == null || rtAbove.StartDate == DateTime.MinValue) return;
 
-                if (rtSelected.StartDate != DateTime.MinValue && RowIndex > 0)
+                if (rtSelected != null && rtSelected.StartDate != DateTime.MinValue && RowIndex > 0)
                 {
                     // Raises the outline level of the selected task and, for a summary task, of
                     // all its descendants.

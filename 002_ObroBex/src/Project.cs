@@ -33,7 +33,7 @@ namespace ObroBex
         /// In FillHours, window dates earlier than this take planned work instead of timesheet
         /// totals.
         /// </summary>
-        DateTime NoConstraintDate = Convert.ToDateTime("01 Jan 1980");
+        DateTime NoConstraintDate = new DateTime(1980, 1, 1);
         private Filters filter = new Filters();
         private object selectedTaskUID = null;
         public bool isaRecentlySaved = true;
@@ -279,7 +279,10 @@ namespace ObroBex
                     NTier.BusinessLogic.Task item = (NTier.BusinessLogic.Task)(cmbTasksSheet.CheckedItems[i]);
                     selectedTasks.Add(item);
                 }
+                // Disabled while the grid is built, as the build pumps messages.
+                btnRefreshTimesheet.Enabled = false;
                 SetupTimesheetGrid();
+                btnRefreshTimesheet.Enabled = true;
             }
         }
 
@@ -366,23 +369,22 @@ namespace ObroBex
                                         valu = ((double)Math.Ceiling(valu));
                                         hours = valu;
 
-                                        // The divisor is the whole-day count between window start
-                                        // and finish. A same-date window gives 0, and with a
-                                        // double numerator that yields Infinity or NaN rather than
-                                        // an exception, so the range test below fails.
-                                        timeave = (double)item.ActualWork / (int)(Math.Round((wFinish.Date - wStart.Date).TotalDays));
-                                        timewerk = (double)item.Work / (int)(Math.Round((wFinish.Date - wStart.Date).TotalDays));
+                                        // The divisor is the count of days from window start to
+                                        // finish, both included, so a same-date window gives 1.
+                                        timeave = (double)item.ActualWork / (int)(Math.Round((wFinish.Date - wStart.Date).TotalDays) + 1);
+                                        timewerk = (double)item.Work / (int)(Math.Round((wFinish.Date - wStart.Date).TotalDays) + 1);
 
                                         // Before NoConstraintDate this is a full day (1440
                                         // minutes) over the per-day planned work. Otherwise it is
                                         // the timesheet minutes recorded on PD over that same
                                         // per-day work.
                                         double aaa3 = PD < NoConstraintDate ?
-                                            1440 / (((double)item.Work) / (int)(Math.Round((wFinish.Date - wStart.Date).TotalDays)))
-                                            : (double)(Container.ObjectContainer.Timesheets.Where(t => t.StartDate.Date == PD.Date && t.ResourceId == item.ResourceId).Sum(u => u.Houers) * 60) / (((double)item.Work) / (int)(Math.Round((wFinish.Date - wStart.Date).TotalDays)));
+                                            1440 / (((double)item.Work) / (int)(Math.Round((wFinish.Date - wStart.Date).TotalDays) + 1))
+                                            : (double)(Container.ObjectContainer.Timesheets.Where(t => t.StartDate.Date == PD.Date && t.ResourceId == item.ResourceId).Sum(u => u.Houers) * 60) / (((double)item.Work) / (int)(Math.Round((wFinish.Date - wStart.Date).TotalDays) + 1));
 
-                                        // This sits inside the per-day loop, so one assignment can
-                                        // add a row for every day that passes this test.
+                                        // This sits inside the per-day loop: the first day that
+                                        // passes this test adds the assignment's row, which covers
+                                        // every day, and ends the loop.
                                         if ((updateLineData(0, item.MSPTaskUID) == 1) || (timeave >= 0.33333 && timeave <= 8 && remain != 0.00 && aaa3 < 0.33333))
                                         {
                                             localrow = c1FlexTimesheet.Rows.Add();
@@ -393,11 +395,12 @@ namespace ObroBex
                                             c1FlexTimesheet.SetData(localrow.Index, 1, Container.ObjectContainer.Tasks.Where((task) => task.MSPTaskUID == item.MSPTaskUID).FirstOrDefault().TaskName);
                                             c1FlexTimesheet.SetData(localrow.Index, 2, Container.ObjectContainer.Ressources.Where((us => us.UserId == item.ResourceId)).FirstOrDefault().FirstName + " " + Container.ObjectContainer.Ressources.Where((us => us.UserId == item.ResourceId)).FirstOrDefault().LastName);
 
-                                            for (int inx = 0; inx < ((wFinish.Date - wStart.Date).Days + 1); inx++)
+                                            // inx counts days from the window start, as the columns do.
+                                            for (int inx = (wStart.Date - SDate.Date).Days; inx <= (wFinish.Date - SDate.Date).Days; inx++)
                                             {
                                                 localrow.Tag = item;
 
-                                                NTier.BusinessLogic.Timesheet Tss = Container.ObjectContainer.Timesheets.Where(t => t.StartDate.Date == wStart.Date.Date.AddDays(inx).Date & t.ResourceId == item.ResourceId).FirstOrDefault();
+                                                NTier.BusinessLogic.Timesheet Tss = Container.ObjectContainer.Timesheets.Where(t => t.StartDate.Date == SDate.Date.AddDays(inx).Date & t.ResourceId == item.ResourceId).FirstOrDefault();
                                                 if (Tss != null)
                                                 {
                                                     // The cell shows hours (minutes / 60). The user data
@@ -411,13 +414,14 @@ namespace ObroBex
                                                     c1FlexTimesheet[localrow.Index, inx + colSize] = hours / 60;
                                                     c1FlexTimesheet.SetUserData(localrow.Index, inx + colSize, 0);
                                                 }
-                                                if (Calendar.isDateHolliday(wStart.Date.AddDays(inx)))
+                                                if (Calendar.isDateHolliday(SDate.Date.AddDays(inx)))
                                                 {
                                                     // Holiday cells are overwritten with the text "0".
                                                     c1FlexTimesheet.GetCellRange(localrow.Index, inx + colSize, localrow.Index, inx + colSize).Data = "0";
                                                 }
 
                                             }
+                                            break;
                                         }
                                     }
                                 }

@@ -465,11 +465,12 @@ private void Addprodessors(NTier.BusinessLogic.Task tsk)
 
                 series.PointData.Length = span.Days + 5;
                 series.Label = LabelName; // the legend name
-                int pointcount = 0;
+                int pointcount = axisX.ValueLabels.Count;
                 if (WholeProject.Count > 0)
                 {
                     // Several series share one X axis. If labels already exist, the new series
-                    // starts at the label matching its first date, so the dates line up.
+                    // starts at the label matching its first date, so the dates line up; without
+                    // one it starts after them, under labels of its own dates.
                     for (int cnt = 0; cnt < axisX.ValueLabels.Count; cnt++)
                     {
                         var ddd = axisX.ValueLabels[cnt].Text;

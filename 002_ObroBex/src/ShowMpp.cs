@@ -329,7 +329,7 @@ namespace ObroBex
                 // Links are drawn only after every task has a TimeItem in linkTable, because a
                 // predecessor may appear later in the list than the task that depends on it.
                 AddLinks();
-                gantt1.DateScaler.StartTime = ProjectStart.AddDays(-5);
+                if (ProjectStart > DateTime.MinValue) gantt1.DateScaler.StartTime = ProjectStart.AddDays(-5);
                 gantt1.Update();
                 totalWorkHrs = 0;
 
@@ -475,7 +475,7 @@ namespace ObroBex
                 tItem.TimeItemLayout = NormalGantt;
                 // The progress bar covers wp percent of the span, with days and hours scaled
                 // separately and the minutes dropped. For example, 10 days 6 hours at 50% gives 5
-                // days 3 hours. Convert.ToInt32 rounds halves to even.
+                // days 3 hours, and 1 day at 50% gives 12 hours.
                 if (wp > 0)
                 {
                     TimeItem tmpItem=null;
@@ -483,8 +483,8 @@ namespace ObroBex
                     tmpItem.TimeItemLayout = new TimeItemLayout();
                     tmpItem.TimeItemLayout = Progress;
                     var diff = t_End - t_Start;
-                    var pDays = Convert.ToInt32(diff.Days * (wp / 100));
-                    var pHours = Convert.ToInt32(diff.Hours * (wp / 100));
+                    var pDays = diff.Days * (wp / 100);
+                    var pHours = diff.Hours * (wp / 100);
                     tmpItem.Start = t_Start;
                     tmpItem.Stop = t_Start.AddDays(pDays);
                     tmpItem.Stop = tmpItem.Stop.AddHours(pHours);
@@ -528,11 +528,12 @@ namespace ObroBex
                 gridProject.Visible = ProjectRules.ShowGrid(Filter.IcmbEqual, Filter.Work, (decimal)hrs);
                 gridProject.Visible = gridProject.Visible && ProjectRules.ShowGrid(Filter.IcmbRw, Filter.RemaingWork, (decimal)rw);
                 gridProject.Visible = gridProject.Visible && ProjectRules.ShowGrid(Filter.IcmbWprocent, Filter.Workprocent, (decimal)wp);
-                // Milestone filter 1 shows only milestones and 2 shows only non-milestones. Any
-                // other positive value hides the row, whatever the other filters say.
+                // Milestone filter 1 shows only milestones and 2 shows only non-milestones, as far
+                // as the filters above let them. Any other positive value hides the row.
+                var shown = gridProject.Visible;
                 if (Filter.IcmbMilestone > 0) gridProject.Visible = false;
-                if (!tsk.getMilestone() && Filter.IcmbMilestone == 2) gridProject.Visible  = true;
-                if (tsk.getMilestone() && Filter.IcmbMilestone == 1) gridProject.Visible =true;
+                if (!tsk.getMilestone() && Filter.IcmbMilestone == 2) gridProject.Visible  = shown;
+                if (tsk.getMilestone() && Filter.IcmbMilestone == 1) gridProject.Visible =shown;
             }
           
             var thisTaskId = (tsk.getUniqueID()).intValue();

@@ -24,8 +24,8 @@ namespace ObroBex
             internal List<Assignment> Assignments = new List<Assignment>();
             internal List<Timesheet> Timesheets = new List<Timesheet>();
             /// <summary>
-            /// These three lists are not serialised, so every snapshot and every copy made by Copy
-            /// holds them empty. Workingunit is not serialised either and comes back as 1.
+            /// These three lists and Workingunit are not serialised; every copy made by Copy takes
+            /// the current container's, so Undo and Redo keep them.
             /// </summary>
             internal List<OrganizationCalendar> OrganizationCalendars = new List<OrganizationCalendar>();
             internal List<OrganCalDetail> OrganCalDetails = new List<OrganCalDetail>();
@@ -72,13 +72,17 @@ namespace ObroBex
         }
 
         /// <summary>
-        /// Deep copy made by a serialise and deserialise round trip. Only the parts
-        /// SeriolizeProject writes survive.
+        /// Deep copy made by a serialise and deserialise round trip of the parts SeriolizeProject
+        /// writes; the calendars and Workingunit are the current container's.
         /// </summary>
         internal ProjectClasses Copy(ProjectClasses ProjectData)
         {
             string PC = this.SeriolizeProject(ProjectData);
             ProjectClasses ProjectClasses = this.DeseriolizeProject(PC);
+            ProjectClasses.Workingunit = this.CurrentContainer.Workingunit;
+            ProjectClasses.OrganizationCalendars = this.CurrentContainer.OrganizationCalendars;
+            ProjectClasses.OrganCalDetails = this.CurrentContainer.OrganCalDetails;
+            ProjectClasses.UserCalDetails = this.CurrentContainer.UserCalDetails;
             return ProjectClasses;
 
         }
@@ -185,7 +189,6 @@ namespace ObroBex
                 {
                     ProjectClasses ProjectData = this.objectContainerList[i];
 
-                    ProjectData.CurrentProject.Customerid = i;
                     this.objectContainerList[i - 1] = this.Copy(ProjectData);
                 }
             }

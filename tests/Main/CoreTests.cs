@@ -22,6 +22,9 @@ public class CoreTests
         var undo = new UndoRedo();
         undo.ObjectContainer.CurrentProject.Name = "v0";
         undo.ObjectContainer.Tasks.Add(new Task { TaskName = "a" });
+        undo.ObjectContainer.CurrentProject.Customerid = 7;
+        undo.ObjectContainer.OrganCalDetails.Add(new OrganCalDetail { Active = true });
+        undo.ObjectContainer.Workingunit = 2;
         undo.Init(undo.ObjectContainer);
         Assert.Equal(-1, undo.ObjectContainer.CurrentProject.Projectid);
         for (int i = 1; i <= 3; i++)
@@ -31,6 +34,8 @@ public class CoreTests
         }
         undo.Undo();
         Assert.Equal("v2", undo.ObjectContainer.CurrentProject.Name);
+        // The customer id and what is not serialised (calendars, working unit) come back as they were.
+        Assert.Equal((7, 1, 2), (undo.ObjectContainer.CurrentProject.Customerid, undo.ObjectContainer.OrganCalDetails.Count, undo.ObjectContainer.Workingunit));
         undo.ObjectContainer.Tasks[0].TaskName = "changed";
         undo.Undo();
         undo.Redo();
@@ -58,6 +63,9 @@ public class CoreTests
         Assert.True(Calendar.isDateHolliday(monday.AddDays(5)));
         Assert.Equal(3, Calendar.isWeekend(monday.AddDays(5), Calendar.Direction.Right));
         Assert.Equal(0, Calendar.isWeekend(monday, Calendar.Direction.Right));
+        // A user's day off counts once, and a weekend is not counted again for the user.
+        project.UserCalendar = new List<CalendarDetail> { new CalendarDetail { Active = true, Date = monday.AddDays(2), Username = "ann" } };
+        Assert.Equal((3, 1), (Calendar.isWeekend(monday.AddDays(5), Calendar.Direction.Right, "ann"), Calendar.isWeekend(monday.AddDays(2), Calendar.Direction.Right, "ann")));
         Assert.Equal(6, Calendar.GetWorkingDays(Calendar.AddDate(false, monday.AddDays(8), true), monday));
         Assert.Equal(monday, Calendar.AddDate(true, monday.AddHours(15), true));
         Assert.Equal(monday.AddHours(23.99972), Calendar.AddDate(false, monday, true), TimeSpan.FromSeconds(1));
@@ -85,6 +93,7 @@ public class CoreTests
         Assert.False(row.AcceptedChangedRemainingWork);
         Assert.Contains("AcceptedChangedRemainingWork", raised);
         Assert.Contains("RejectChangedRemainingWork", raised);
+        Assert.Equal(2.5M, new WPFGridTimeshet(new WPFGridTimeshet { ActualWork = 2.5M }).ActualWork);
     }
 
     [Fact]
@@ -100,5 +109,10 @@ public class CoreTests
         Assert.Equal(2, project.Gantt.TimeItemLinks.GetLinksFromTarget(build).Count);
         Assert.True(project.IsreadOnly);
         Assert.Equal(5, project.Tasks.Count);
+
+        // Work over 20 h and no milestones: Draft (16 h) stays hidden, Review (48 h) shows.
+        ShowMpp.Filter = new Filters { IcmbEqual = 2, Work = 20, IcmbMilestone = 2 };
+        ShowMpp.DrawGantt(project);
+        Assert.Equal((false, true), (roots[0].SubNodes[0].Visible, roots[0].SubNodes[1].Visible));
     }
 }

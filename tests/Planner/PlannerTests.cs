@@ -105,7 +105,12 @@ public class PlannerTests : IDisposable
     [Fact]
     public void Typing_a_name_duration_start_and_finish_schedules_a_task()
     {
-        var fresh = new Project();
+        // A culture whose month names are not English builds the form as well.
+        var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+        System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("ar-SA");
+        Project fresh;
+        try { fresh = new Project(); }
+        finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
         Global.currProject = fresh;
         fresh.Show();
         Assert.Equal((DateTime.Today, 40), (fresh.ActiveProject.ProjectStart, fresh.Gantt.Grid.GridStructure.RootNodes.Count));
@@ -160,6 +165,12 @@ public class PlannerTests : IDisposable
         Assert.Equal(new[] { "X", "A", "D" }, P.Tasks.Select(t => t.TaskName));
         Assert.Equal((3 * 1440.0, 5), (P.Tasks[0].Duration, P.Tasks[0].MSPTaskEUID.Value));
         Assert.Equal("X", Row(1).GetCell(4).Content.Value);
+
+        // A WBS found in a subtree is the answer, whatever siblings follow.
+        var top = P.Gantt.Grid.GridStructure.RootNodes.AddNode();
+        GridNode sub = top.SubNodes.AddNode(), found = sub.SubNodes.AddNode(), next = top.SubNodes.AddNode();
+        foreach (var (n, wbs) in new[] { (top, "9"), (sub, "9.1"), (found, "9.1.1"), (next, "9.2") }) n.GetCell(14).Content.Value = wbs;
+        Assert.Same(found, Call(P, "FindMatch", top, "9.1.1"));
     }
 
     [Fact]
@@ -308,7 +319,18 @@ public class PlannerTests : IDisposable
         Select(1);
         Key(Keys.Insert);
         Key(Keys.Shift | Keys.Alt | Keys.Right);
-        Assert.Equal((5, name), (P.Tasks.Count, P.Tasks[0].TaskName));
+        Drag(1, "West", -3);
+        Drag(1, "East", 2);
+        Assert.Equal((5, name, new DateTime(2024, 3, 4, 0, 0, 1)), (P.Tasks.Count, P.Tasks[0].TaskName, P.Tasks[0].StartDate));
+    }
+
+    [Fact]
+    public void Automated_test_reports_a_task_missing_from_the_grid()
+    {
+        Name("A");
+        P.Tasks.Add(new Task { MSPTaskID = 99, TaskName = "Lost", StartDate = D(0) });
+        // 41 rows: the task's and the spare ones.
+        Assert.Equal("T=2<>G41ID:99 TUID: GUID:MISSING\nLost\n" + new string('-', 94) + "\n\n", AutomatedTest.Test(P.Tasks, P.Gantt));
     }
 
     void Use(params Task[] tasks)

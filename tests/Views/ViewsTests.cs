@@ -127,12 +127,19 @@ public class ViewsTests
             Assert.Equal(System.Drawing.Color.Gainsboro, grid.Cols[3 + 5].StyleNew.BackColor);
             Assert.NotEqual(System.Drawing.Color.Gainsboro, grid.Cols[3 + 4].StyleNew.BackColor);
             Assert.Equal(6M, grid.GetUserData(3, 3));
+            // Test (13-15 March) fills its own dates' columns.
+            Assert.Equal((null, (object)0.0), (grid[4, 3], grid[4, 3 + 9]));
 
             F<ComboBox>(p, "cmbUsersSheet").SelectedIndex = 1;
             Assert.Equal(new[] { "Build/Bob Day" }, refresh());
             // Task before resource: every resource of the checked tasks.
             F<CheckBox>(p, "TSTaskUser").Checked = true;
             Assert.Equal(new[] { "Design/Ann Lee", "Build/Bob Day", "Test/Ann Lee" }, refresh());
+            // Logged work lets every day pass FillHours' test: still one row an assignment, and a
+            // one-day assignment shows too.
+            p.Assignments[2].ActualWork = 2;
+            p.Assignments.Add(new Assignment { MSPTaskUID = 2, ResourceId = 10, Work = 1440, RemainingWork = 1440, ActualWork = 2, IsActive = true, Start = Mon.AddDays(8).AddHours(8), Finish = Mon.AddDays(8).AddHours(17) });
+            Assert.Equal(new[] { "Design/Ann Lee", "Build/Bob Day", "Test/Ann Lee", "Build/Ann Lee" }, refresh());
         });
     }
 
@@ -155,6 +162,10 @@ public class ViewsTests
             Assert.Equal(labels.Select(l => l + Language.GetText("Project").Replace("&", "")).Concat(labels.Select(l => l + "Build")), Series(chart).Select(s => s.Label));
             // The whole project sums the work of its active assignments.
             Assert.NotEqual(0.0, Series(chart)[0].Y[0]);
+            // Build's first point (7 March) stands under its own date.
+            var build = Series(chart)[3];
+            var first = Enumerable.Range(0, build.PointData.Length).First(i => build.X[i] != null);
+            Assert.Equal(Mon.AddDays(3).ToLongDateString(), chart.ChartArea.AxisX.ValueLabels[first].Text);
 
             var errors = F<ErrorProvider>(p, "errorProvider1");
             var interval = F<TextBox>(p, "dayinterval");

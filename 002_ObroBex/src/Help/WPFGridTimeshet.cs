@@ -56,7 +56,7 @@ namespace ObroBex.Help
             // reject even if the source was out of step.
             this.AcceptedChangedRemainingWork = timesheetToCopyFrom.AcceptedChangedRemainingWork;
             this.RejectChangedRemainingWork = timesheetToCopyFrom.RejectChangedRemainingWork;
-            // ActualWork is not copied, so a copy starts with ActualWork at zero.
+            this.actualWork = timesheetToCopyFrom.actualWork;
             this.actualOvertimeWork = timesheetToCopyFrom.actualOvertimeWork;
         }
 

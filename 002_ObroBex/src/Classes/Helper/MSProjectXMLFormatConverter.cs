@@ -1335,9 +1335,8 @@ namespace ObroBex.Classes.Helper
                    overTimeWork.AppendChild(overTimeWorkText);
 
                    XmlElement regularWork = newDoc.CreateElement("RegularWork");
-                   // RegularWork is taken from RemainingWork, not from Work, so RegularWork and
-                   // RemainingWork hold the same value.
-                   decimal regularWorkToBeWork = assignment.RemainingWork / 1440;
+                   // RegularWork is the assignment's whole work, as the Work element below.
+                   decimal regularWorkToBeWork = assignment.Work / 1440;
                    decimal regularHourPart= getHourOrMinutePart(regularWorkToBeWork, true, false);
                    decimal regularminutePart = getHourOrMinutePart(regularWorkToBeWork, false, true);
                    XmlText regularWorkText = newDoc.CreateTextNode(String.Format("PT{0}H{1}M0S", regularHourPart, regularminutePart));
