@@ -19,10 +19,10 @@ namespace ObroBex
         internal NTier.BusinessLogic.Task CurrentTask;
         internal DateTime ProjectChartStart, ProjectChartFinish;
         object deltaValue;
-        ImportResources fl;
-        ReopenProject fm;
-        GanttMustBeUpdated fn;
-        string fo;
+        ImportResources importServerResource;
+        ReopenProject reopenProject;
+        GanttMustBeUpdated updateGantt;
+        string fileName;
 
         /// <summary>
         /// A new plan starts today with the default working day; an editable plan is drawn and its
@@ -272,7 +272,7 @@ namespace ObroBex
             CurrentTask = tsk;
             if (tsk != null) SelectedLink = null;
             PredessorFlex.Rows.Count = 1;
-            Addprodessors(tsk);
+            AddPredecessors(tsk);
         }
 
         /// <summary>

@@ -24,7 +24,7 @@ namespace ObroBex
             if (cell.Index == 5)
             {
                 // Column 1 holds the task's unique id; a row without a task has none.
-                var taksId = cell.GridNode.GetCell(1).Content.Value as int?;
+                var taskId = cell.GridNode.GetCell(1).Content.Value as int?;
                 var valuestr = cell.GridNode.GetCell(5).Content.Value.ToString();
                 // Strip everything but digits and dots so a typed unit suffix such as "3 d" still
                 // parses; several dots fail IsNumeric and leave dur at 0.
@@ -35,7 +35,7 @@ namespace ObroBex
                 // becomes 1; zero and unparsable input stay 0.
                 if (dur < 1 && dur > 0) dur = 1;
                 // tsk is null if no task matches the id; such a row goes through the generic path.
-                var tsk = Container.ObjectContainer.Tasks.FirstOrDefault(tk => tk.MSPTaskEUID.Value == taksId);
+                var tsk = Container.ObjectContainer.Tasks.FirstOrDefault(tk => tk.MSPTaskEUID.Value == taskId);
                 // Duration is stored in minutes (days * 1440). UpdateDuration is set only when the
                 // typed value equals the stored duration, e.g. 2 days == 2880 minutes; only then
                 // is the rescheduling below skipped.
@@ -47,8 +47,8 @@ namespace ObroBex
                 // column 4 has a value; otherwise it goes through the generic cell update.
                 if (cell.Index == 7 && cell.GridNode.GetCell(4).Content.Value != null)
                 {
-                    var taksId = (int)cell.GridNode.GetCell(1).Content.Value;
-                    var tsk = Container.ObjectContainer.Tasks.FirstOrDefault(tk => tk.MSPTaskEUID.Value == taksId);
+                    var taskId = (int)cell.GridNode.GetCell(1).Content.Value;
+                    var tsk = Container.ObjectContainer.Tasks.FirstOrDefault(tk => tk.MSPTaskEUID.Value == taskId);
                     EndDateFinnished(cell.GridNode, tsk);
                 }
                 else
@@ -85,8 +85,7 @@ namespace ObroBex
             // column 0 is never hidden.
             for (var i = 1; i < ColShows.Length; i++)
             {
-                var curlet = ColShows[i];
-                var unhide = curlet == '1';
+                var unhide = ColShows[i] == '1';
                 gantt1.Grid.Columns[i].Hide = !unhide;
                 // The task id column is always read-only; every other visible column is editable
                 // unless the report is read-only.
@@ -102,8 +101,7 @@ namespace ObroBex
         {
             try
             {
-                string showCols = "1";
-                showCols = Properties.Settings.Default.ColShows;
+                string showCols = Properties.Settings.Default.ColShows;
                 // The settings string must hold one character per column, 18 in all; any other
                 // length is replaced with the default layout and saved.
                 if (showCols.Length != 18)
@@ -116,8 +114,7 @@ namespace ObroBex
                 // settings string and land in the catch.
                 for (var i = 1; i < gantt1.Grid.Columns.Count; i++)
                 {
-                    var curlet = showCols[i];
-                    var unhide = curlet == '1';
+                    var unhide = showCols[i] == '1';
                     gantt1.Grid.Columns[i].Hide = !unhide;
                     // Drop-down items start at grid column 1, so item i in the list matches grid
                     // column i + 1.
@@ -138,14 +135,12 @@ namespace ObroBex
         {
             try
             {
-                var oldshow = Properties.Settings.Default.ColShows;
-
                 // The leading "1" keeps the always-shown column 0 in place, so the string lines up
                 // with grid column indexes again.
                 string newshow = "1";
                 for (var i = 0; i < ViewColumns.Items.Count; i++)
                 {
-                    var gg = "0";
+                    var flag = "0";
                     var ditem = ViewColumns.Items[i];
                     // Items are compared by reference against the checked set, so two columns with
                     // the same title share the same state.
@@ -154,11 +149,11 @@ namespace ObroBex
                         var stitem = ViewColumns.CheckedItems[j];
                         if (ditem == stitem)
                         {
-                            gg = "1";
+                            flag = "1";
                             break;
                         }
                     }
-                    newshow += gg;
+                    newshow += flag;
                 }
                 Properties.Settings.Default.ColShows = newshow;
                 Properties.Settings.Default.Save();
@@ -243,9 +238,8 @@ namespace ObroBex
         {
             try
             {
-                // Both dates are the day after this task finishes, moved onto a working day by the
-                // calendar.
-                var endday = Calendar.AddDate(true, NextTask.FinnishDate.AddDays(1), true);
+                // Successors start at midnight of the day after this task finishes; the rules then
+                // move them onto a working day.
                 var startday = Calendar.AddDate(true, NextTask.FinnishDate.AddDays(1), true);
                 //Get allPredecessor
                 var items = Container.ObjectContainer.TaskLinks.Where(t => t.PredecessorEUID == NextTask.MSPTaskEUID && t.LagDurationUnits == Global.MinOrHour).ToList();
@@ -561,10 +555,8 @@ namespace ObroBex
             {
                 var tsk = Container.ObjectContainer.Tasks.FirstOrDefault(task => task.UID == rowId);
                 var diff = tItem.Start - tsk.StartDate;
-                double days = 0;
-                var updatedTFinish = tsk.Duration;
                 // Duration in minutes becomes days, e.g. 4320 / 1440 = 3.
-                days = updatedTFinish / 1440;
+                double days = tsk.Duration / 1440;
                 var direction = Calendar.Direction.Left;
                 var offsetDays = 0;
                 var StartDate = Calendar.AddDate(true, tItem.Start, true);
@@ -661,7 +653,6 @@ namespace ObroBex
                     }
                 }
             }
-            var Oldshow = ObroBex.Properties.Settings.Default.ColShows;
         }
 
         void gantt1_OnTimeItemAreaKeyDown(object sender, KeyEventArgs e)

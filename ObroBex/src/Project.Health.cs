@@ -6,8 +6,8 @@ namespace ObroBex
 {
     partial class Project
     {
-        #region Milestone
-private void Addprodessors(NTier.BusinessLogic.Task tsk)
+        #region Predecessors
+private void AddPredecessors(NTier.BusinessLogic.Task tsk)
 {
     try
     {
@@ -57,17 +57,17 @@ private void Addprodessors(NTier.BusinessLogic.Task tsk)
 
         #region Health
 
-        internal void Health_laod()
+        internal void Health_Load()
         {
             try
             {
                 // Serialize once, then deserialize separately for each combo box. Each list is
                 // then an independent copy, so RemoveAll and Insert on one list affect neither the
                 // other list nor the container's tasks.
-                var serilizedall = SerializeHelper.Serialize(Container.ObjectContainer.Tasks);            
+                var serializedTasks = SerializeHelper.Serialize(Container.ObjectContainer.Tasks);            
                 lblHealtstart.Text = Language.GetText("StartDate");
                 lblHelathfinish.Text = Language.GetText("FinishDate");
-                List<NTier.BusinessLogic.Task> TscheckedList = SerializeHelper.Deserialize<List<NTier.BusinessLogic.Task>>(serilizedall);
+                List<NTier.BusinessLogic.Task> TscheckedList = SerializeHelper.Deserialize<List<NTier.BusinessLogic.Task>>(serializedTasks);
                 // Summary tasks, milestones, inactive tasks and tasks with EUID 0 never appear in
                 // the picker.
                 TscheckedList.RemoveAll(ts => ts.IsSummary || ts.IsMileStone || !ts.IsActive
@@ -89,7 +89,7 @@ private void Addprodessors(NTier.BusinessLogic.Task tsk)
                 cmbTasks.ValueMember = "MSPTaskEUID";
                 cmbTasks.DisplayMember = "TaskName";
 
-                TscheckedList = SerializeHelper.Deserialize<List<NTier.BusinessLogic.Task>>(serilizedall);
+                TscheckedList = SerializeHelper.Deserialize<List<NTier.BusinessLogic.Task>>(serializedTasks);
                 TscheckedList.RemoveAll(ts => ts.IsSummary
                    || ts.IsMileStone || ts.IsActive == false
                    || ts.MSPTaskEUID == 0);
@@ -226,7 +226,7 @@ private void Addprodessors(NTier.BusinessLogic.Task tsk)
 
                 decimal remaining = 0;
                 // Timesheet entries for the selected task, reached through its assignments.
-                var ee = (from ass in Container.ObjectContainer.Assignments
+                var taskTimesheets = (from ass in Container.ObjectContainer.Assignments
                           where ass.TaskEUID == EUID
                           join tsh in Container.ObjectContainer.Timesheets on ass.AssignmentLocalId equals tsh.AssignmentId
                           select new { tsh.WorkingDate, Workinghours = tsh.WorkingHours });
@@ -285,7 +285,7 @@ private void Addprodessors(NTier.BusinessLogic.Task tsk)
                                              where ts.WorkingDate <= today
                                              select ts.WorkingHours).Sum();
                     else
-                        actualHoursPerDay = (from ts in ee
+                        actualHoursPerDay = (from ts in taskTimesheets
                                              where ts.WorkingDate <= today
                                              select ts.Workinghours).Sum();
                     actualHoursPerDay = actualHoursPerDay / 1440;
@@ -319,11 +319,6 @@ private void Addprodessors(NTier.BusinessLogic.Task tsk)
                
                 ProjectChartStart = pstart;
                 ProjectChartFinish = pfinish;
-
-                var ee = (from ass in Container.ObjectContainer.Assignments
-                          where ass.TaskEUID == EUID
-                          join tsh in Container.ObjectContainer.Timesheets on ass.AssignmentLocalId equals tsh.AssignmentId
-                          select new { tsh.WorkingDate, Workinghours = tsh.WorkingHours });
 
                 int dtcount = 0;
                 string tskname = "";
@@ -399,7 +394,6 @@ private void Addprodessors(NTier.BusinessLogic.Task tsk)
 
                     if (!Projected)
                     {
-                        decimal huremaining = Container.ObjectContainer.CurrentProject.DailyWorkinghours;
                         DateTime forecastFinish = ProjectRules.CalcFinishDate(pwork.workingdate, (double)pwork.TotalRemaing);
                         int nHolidayCount = ProjectRules.getUserHolidaysCount(Assignments, pwork.workingdate, (double)pwork.TotalRemaing, 0);
                         if (nHolidayCount > 0)
@@ -473,8 +467,7 @@ private void Addprodessors(NTier.BusinessLogic.Task tsk)
                     // one it starts after them, under labels of its own dates.
                     for (int cnt = 0; cnt < axisX.ValueLabels.Count; cnt++)
                     {
-                        var ddd = axisX.ValueLabels[cnt].Text;
-                        if (ddd.Equals(WholeProject[0].workingdate.ToLongDateString()))
+                        if (axisX.ValueLabels[cnt].Text.Equals(WholeProject[0].workingdate.ToLongDateString()))
                         {
                             pointcount = cnt;
                             break;

@@ -58,13 +58,13 @@ namespace ObroBex
 
         public event ImportResources ImportServerResource
         {
-            add { fl += value; }
-            remove { fl -= value; }
+            add { importServerResource += value; }
+            remove { importServerResource -= value; }
         }
         public event ReopenProject ReopenAgian
         {
-            add { fm += value; }
-            remove { fm -= value; }
+            add { reopenProject += value; }
+            remove { reopenProject -= value; }
         }
 
         public Filters Filter
@@ -152,7 +152,7 @@ namespace ObroBex
                 Merge();
                 // Keeps row 0, the header, and drops all data rows.
                 c1FlexResoursesheet.Rows.RemoveRange(1, c1FlexResoursesheet.Rows.Count - 1);
-                Health_laod();
+                Health_Load();
                 foreach (NTier.BusinessLogic.Assignment item in Container.ObjectContainer.Assignments)
                 {
                     // This guards the task lookup below. The resource lookup has no guard: a
@@ -290,7 +290,6 @@ namespace ObroBex
         {
             try
             {
-                string shour = Language.GetText("hour");
 
                 // An assignment is kept only if its task exists, its Start..Finish dates overlap
                 // the window, and its task is checked. Unless TSTaskUser is checked, it must also
@@ -303,8 +302,7 @@ namespace ObroBex
                                    t => t.MSPTaskUID == ass.MSPTaskUID) &&
                                 (TSTaskUser.Checked ? true : ass.ResourceId == Convert.ToInt32(cmbUsersSheet.SelectedValue))).ToList().ForEach(item =>
                             {
-                                double hours;
-                                double timewerk = 0;
+                                double minutes;
                                 double timeave = 0;
                                 double remain = 0;
 
@@ -337,55 +335,52 @@ namespace ObroBex
                                         // midnight gives 0 minutes.
                                         if (new DateTime(PD.Year, PD.Month, PD.Day, 0, 0, 0) == wStart && wStart == wFinish)
                                         {
-                                            hours = (wFinish - wStart).TotalMinutes;
+                                            minutes = (wFinish - wStart).TotalMinutes;
                                         }
                                         else if (new DateTime(PD.Year, PD.Month, PD.Day, 0, 0, 0) == wStart)
                                         {
                                             // This counts minutes from wStart to the next
                                             // midnight. Because of the test above, it runs only
                                             // for a midnight start, and then gives 1440.
-                                            hours = ((DateTime)wStart).AddDays(1).Date.Subtract(wStart).TotalMinutes;
+                                            minutes = wStart.AddDays(1).Date.Subtract(wStart).TotalMinutes;
                                         }
                                         else if (new DateTime(PD.Year, PD.Month, PD.Day, 0, 0, 0) == new DateTime(wFinish.Year, wFinish.Month, wFinish.Day, 0, 0, 0))
                                         {
                                             // Minutes from midnight to the finish time; a 17:30
                                             // finish gives 1050.
-                                            hours = wFinish.TimeOfDay.TotalMinutes;
+                                            minutes = wFinish.TimeOfDay.TotalMinutes;
                                         }
                                         else
                                         {
-                                            hours = 1440;
+                                            minutes = 1440;
                                         }
 
                                         if (Calendar.isDateHolliday(PD))
                                         {
-                                            hours = 0;
+                                            minutes = 0;
                                         }
 
                                         // This scales the day's minutes by logged-to-planned work,
                                         // then rounds up to whole minutes. With 480 minutes, Work
                                         // 960 and deltaMin 480, the result is 240.
-                                        double valu = hours * (deltaMin / ((double)item.Work));
-                                        valu = ((double)Math.Ceiling(valu));
-                                        hours = valu;
+                                        minutes = Math.Ceiling(minutes * (deltaMin / (double)item.Work));
 
                                         // The divisor is the count of days from window start to
                                         // finish, both included, so a same-date window gives 1.
                                         timeave = (double)item.ActualWork / (int)(Math.Round((wFinish.Date - wStart.Date).TotalDays) + 1);
-                                        timewerk = (double)item.Work / (int)(Math.Round((wFinish.Date - wStart.Date).TotalDays) + 1);
 
                                         // Before NoConstraintDate this is a full day (1440
                                         // minutes) over the per-day planned work. Otherwise it is
                                         // the timesheet minutes recorded on PD over that same
                                         // per-day work.
-                                        double aaa3 = PD < NoConstraintDate ?
+                                        double loggedRatio = PD < NoConstraintDate ?
                                             1440 / (((double)item.Work) / (int)(Math.Round((wFinish.Date - wStart.Date).TotalDays) + 1))
                                             : (double)(Container.ObjectContainer.Timesheets.Where(t => t.StartDate.Date == PD.Date && t.ResourceId == item.ResourceId).Sum(u => u.Houers) * 60) / (((double)item.Work) / (int)(Math.Round((wFinish.Date - wStart.Date).TotalDays) + 1));
 
                                         // This sits inside the per-day loop: the first day that
                                         // passes this test adds the assignment's row, which covers
                                         // every day, and ends the loop.
-                                        if ((updateLineData(0, item.MSPTaskUID) == 1) || (timeave >= 0.33333 && timeave <= 8 && remain != 0.00 && aaa3 < 0.33333))
+                                        if ((updateLineData(0, item.MSPTaskUID) == 1) || (timeave >= 0.33333 && timeave <= 8 && remain != 0.00 && loggedRatio < 0.33333))
                                         {
                                             localrow = c1FlexTimesheet.Rows.Add();
                                             localrow.Tag = item;
@@ -406,12 +401,12 @@ namespace ObroBex
                                                     // The cell shows hours (minutes / 60). The user data
                                                     // keeps the recorded timesheet hours, or 0 when
                                                     // none.
-                                                    c1FlexTimesheet[localrow.Index, inx + colSize] = hours / 60;
+                                                    c1FlexTimesheet[localrow.Index, inx + colSize] = minutes / 60;
                                                     c1FlexTimesheet.SetUserData(localrow.Index, inx + colSize, Tss.Houers);
                                                 }
                                                 else
                                                 {
-                                                    c1FlexTimesheet[localrow.Index, inx + colSize] = hours / 60;
+                                                    c1FlexTimesheet[localrow.Index, inx + colSize] = minutes / 60;
                                                     c1FlexTimesheet.SetUserData(localrow.Index, inx + colSize, 0);
                                                 }
                                                 if (Calendar.isDateHolliday(SDate.Date.AddDays(inx)))
@@ -476,7 +471,7 @@ namespace ObroBex
         /// </summary>
         internal void SetProjectName(string ProjectName) { Container.ObjectContainer.CurrentProject.Name = ProjectName; this.Name = ProjectName; }
         internal PlexityHide.GTP.Gantt Gantt { set { gantt1 = value; } get { return gantt1; } }
-        internal string FileName { get { return fo; } set { fo = value; } }
+        internal string FileName { get { return fileName; } set { fileName = value; } }
         public bool IsreadOnly { get { return isreadOnly; } set { isreadOnly = value; } }
         /// <summary>
         /// Read-only (.mpp) forms take their dates from ShowMpp instead of the project object.
@@ -652,8 +647,8 @@ namespace ObroBex
 
         public event GanttMustBeUpdated UpdateGantt
         {
-            add { fn += value; }
-            remove { fn -= value; }
+            add { updateGantt += value; }
+            remove { updateGantt -= value; }
         }
 
     }

@@ -39,25 +39,25 @@ namespace ObroBex
 
         static private DateTime projectStart = DateTime.MinValue;
 
-        private static Gantt ui;
+        private static Gantt gantt;
 
         public static Gantt gantt1
         {
             get
             {
-                return ShowMpp.ui;
+                return ShowMpp.gantt;
             }
             set
             {
-                ShowMpp.ui = value;
+                ShowMpp.gantt = value;
             }
         }
-        private static Filters uj;
+        private static Filters filter;
 
         internal static Filters Filter
         {
-            get { return ShowMpp.uj; }
-            set { ShowMpp.uj = value; }
+            get { return ShowMpp.filter; }
+            set { ShowMpp.filter = value; }
         }
 
         internal static DateTime ProjectStart

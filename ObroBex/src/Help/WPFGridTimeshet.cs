@@ -14,7 +14,7 @@ namespace ObroBex.Help
         /// Backing delegate for the PropertyChanged event; handlers are added and removed through
         /// the custom accessors below.
         /// </summary>
-        private System.ComponentModel.PropertyChangedEventHandler tt;
+        private System.ComponentModel.PropertyChangedEventHandler propertyChanged;
 
         public WPFGridTimeshet() { }
 
@@ -291,7 +291,7 @@ namespace ObroBex.Help
         { 
              // The delegate is copied to a local first so a handler removed on another thread
              // between the null check and the call cannot cause a null call.
-             System.ComponentModel.PropertyChangedEventHandler handler = tt; 
+             System.ComponentModel.PropertyChangedEventHandler handler = propertyChanged; 
              if(handler != null)
              {
                  handler(this, new System.ComponentModel.PropertyChangedEventArgs(name)); 
@@ -307,9 +307,9 @@ namespace ObroBex.Help
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            add { tt += value; }
+            add { propertyChanged += value; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-            remove { tt -= value; }
+            remove { propertyChanged -= value; }
         }
 
         #endregion
