@@ -558,26 +558,14 @@ namespace ObroBex
                 // Duration in minutes becomes days, e.g. 4320 / 1440 = 3.
                 double days = tsk.Duration / 1440;
                 var direction = Calendar.Direction.Left;
-                var offsetDays = 0;
                 var StartDate = Calendar.AddDate(true, tItem.Start, true);
-                var endDate = StartDate.AddDays(Math.Round(days));
                 if (days > 0)
                 {
-
-                    // Half a day is taken off the end so a whole-day span finishes inside its last
-                    // day before snapping to a working day.
-                    endDate = endDate.AddDays(-0.5);
-                    endDate = Calendar.AddDate(false, endDate, true);
-
                     // A move to a later time validates towards the right; an earlier move
-                    // validates towards the left and gives offsetDays -1.
+                    // validates towards the left.
                     if (diff.Days + diff.Hours > 0)
                     {
                         direction = Calendar.Direction.Right;
-                    }
-                    else
-                    {
-                        offsetDays = -1;
                     }
                 }
 

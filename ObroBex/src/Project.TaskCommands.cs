@@ -167,9 +167,7 @@ namespace ObroBex
             {
                 ReturnNode = Node.Nodes.RootNodes[grdIdx];
 
-                string wbs_local = "";
-                
-                wbs_local = (string)ReturnNode.GetCell(14).Content.Value;
+                string wbs_local = (string)ReturnNode.GetCell(14).Content.Value;
                 if (wbs_local.StartsWith(wbs)) break;
 
                 if (ReturnNode.HasSubNodes) ReturnNode = FindMatch(ReturnNode, wbs);
@@ -482,17 +480,13 @@ namespace ObroBex
         {
             if (isreadOnly) return;
 
-            List<GridNode> selList = null;
-
-            selList = ProjectObject.GetSelectGrid(gantt1);
+            List<GridNode> selList = ProjectObject.GetSelectGrid(gantt1);
 
             // Rows are indented in ascending row order, so each task's upper neighbour has already
             // been handled when its own turn comes.
             foreach (GridNode gn in selList.OrderBy(gnn => (int) gnn.GetCell(0).Content.Value))
             {
                 SelectedClickedRow = gn;
-                int RowID = (int)SelectedClickedRow.GetCell(0).Content.Value;
-    
                 IndentTask();
 
             }

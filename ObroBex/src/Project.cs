@@ -506,9 +506,6 @@ namespace ObroBex
                 //-------------------------Tasks---------------------------------
                 Container.ObjectContainer.Tasks = new List<NTier.BusinessLogic.Task>();
 
-                int count = 1;
-                int assCount = 0;
-                
                 // Only active tasks are loaded, in MSPTaskID order.
                 ProjectServerData.Tasks.Where(ts => ts.IsActive).OrderBy(ts => ts.MSPTaskID).ToList().ForEach(tsk =>
                 {
@@ -516,8 +513,6 @@ namespace ObroBex
                     // Duration and work fields stay in minutes, as the plan keeps them.
                     tsk.ProjectClientId = tsk.TaskId;
                     tsk.Milestone = tsk.IsMilestone;
-
-                    count++;
                 });
 
                 //--------------------------Assignments
@@ -559,7 +554,6 @@ namespace ObroBex
                     // and the grid setup skipped.
                     lass.ProjectClientId = Container.ObjectContainer.Tasks.Where(tt => tt.MSPTaskUID == lass.MSPTaskUID).FirstOrDefault().ProjectClientId;
                     Container.ObjectContainer.Assignments.Add(lass);
-                    assCount++;
                 }
                 // This runs only after tasks and assignments are fully loaded.
                 CalculateCriticalPathList();
@@ -604,7 +598,7 @@ namespace ObroBex
                     // Adds 40 empty root rows to the Gantt grid.
                     for (int i = 0; i < 40; i++)
                     {
-                        GridNode n = gantt1.Grid.GridStructure.RootNodes.AddNode();
+                        gantt1.Grid.GridStructure.RootNodes.AddNode();
                     }
                 }
                 else if (FileName.ToLower().EndsWith(".prj"))

@@ -348,17 +348,7 @@ namespace ObroBex
         static public void AddNode(GridNode gridProject, net.sf.mpxj.Task tsk)
         {
 
-            var _start = tsk.getStart();
-
-            var tmpYear = tsk.getStart().getYear() + 1900;
-
-            var tmpMonth = tsk.getStart().getMonth() + 1;
-
-            var tmpDay = tsk.getStart().getDay();
-
-            var tmpDayA = tsk.getStart().getDate();
-
-            var t_Start = new System.DateTime(tmpYear, tsk.getStart().getMonth() + 1, tsk.getStart().getDate(), tsk.getStart().getHours(), tsk.getStart().getMinutes(), tsk.getStart().getSeconds());
+            var t_Start = new System.DateTime(tsk.getStart().getYear() + 1900, tsk.getStart().getMonth() + 1, tsk.getStart().getDate(), tsk.getStart().getHours(), tsk.getStart().getMinutes(), tsk.getStart().getSeconds());
             var t_End = new System.DateTime(tsk.getFinish().getYear() + 1900, tsk.getFinish().getMonth() + 1, tsk.getFinish().getDate(), tsk.getFinish().getHours(), tsk.getFinish().getMinutes(), tsk.getFinish().getSeconds());
 
             //add grid rows
@@ -382,7 +372,6 @@ namespace ObroBex
             var rw = tsk.getRemainingWork().getDuration();
             gridProject.GetCell(10).Content.Value = System.Math.Round(rw, 2).ToString() + Language.GetText("hour");
             gridProject.GetCell(10).Layout.MinHeight = 10;
-            var awork = tsk.getActualWork().getDuration();
             var assign = tsk.getResourceAssignments();
             var resText = "";
             for (var k = 0; k < assign.size(); k++)
@@ -412,8 +401,6 @@ namespace ObroBex
                 gridProject.GetCell(5).Content.Value = (System.Math.Round(dur, 1)).ToString() + what;
             }
             gridProject.GetCell(5).Layout.MinHeight = 10;
-            var taskNotes = tsk.getNotes();
-
             var taskN = tsk.getName();
             if (taskN == null) taskN = "";
             gridProject.GetCell(4).Content.Value = taskN.Trim();
@@ -478,16 +465,14 @@ namespace ObroBex
                 // days 3 hours, and 1 day at 50% gives 12 hours.
                 if (wp > 0)
                 {
-                    TimeItem tmpItem=null;
-                    tmpItem = gr.Layers[0].AddNewTimeItem();
-                    tmpItem.TimeItemLayout = new TimeItemLayout();
-                    tmpItem.TimeItemLayout = Progress;
+                    TimeItem progressItem = gr.Layers[0].AddNewTimeItem();
+                    progressItem.TimeItemLayout = Progress;
                     var diff = t_End - t_Start;
                     var pDays = diff.Days * (wp / 100);
                     var pHours = diff.Hours * (wp / 100);
-                    tmpItem.Start = t_Start;
-                    tmpItem.Stop = t_Start.AddDays(pDays);
-                    tmpItem.Stop = tmpItem.Stop.AddHours(pHours);
+                    progressItem.Start = t_Start;
+                    progressItem.Stop = t_Start.AddDays(pDays);
+                    progressItem.Stop = progressItem.Stop.AddHours(pHours);
 
                 }
             }

@@ -311,9 +311,6 @@ namespace ObroBex.Classes.Helper
                newRootElm.AppendChild(Resources);
                newRootElm.AppendChild(Assignments);
 
-               // Task UIDs are not taken from this counter; they come from euidTask below.
-               int uidTsk = 0;
-
                // The highest MSPTaskID among tasks with a positive MSPTaskEUID. Tasks with a
                // higher MSPTaskID are left out of the export.
                Task lastTask = (from t in tasks
@@ -337,8 +334,6 @@ namespace ObroBex.Classes.Helper
                // New UIDs start one above this maximum, so they cannot collide with any existing
                // EUID.
                int euidTask =lasteuId.Value;
-               
-               int intExitUIDTask = 0;
 
                // Tasks with a null MSPTaskID fail this comparison and are skipped, so the
                // MSPTaskID.Value call further down is always safe. Tasks are written in list
