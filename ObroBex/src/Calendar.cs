@@ -29,34 +29,34 @@ namespace ObroBex
         /// Counts weekend days and active organisation holidays from startDate to FinnishDate, both
         /// ends included; Saturday to the next Sunday gives 2.
         /// </summary>
-        internal static int GetWeekendsday(DateTime FinnishDate, DateTime startDate, bool reverse)
+        internal static int CountDaysOff(DateTime FinnishDate, DateTime startDate, bool reverse)
         {
             TimeSpan Dif = FinnishDate - startDate;
-            int Weekdays = 0;
+            int daysOff = 0;
 
             for (int i = 0; i <= Dif.Days; i++)
             {
                 var currDate = startDate.AddDays(i);
 
                 if (currDate.DayOfWeek == DayOfWeek.Saturday || currDate.DayOfWeek == DayOfWeek.Sunday)
-                    Weekdays++;
+                    daysOff++;
                 else if (Global.currProject.OrganCalendar.Any(cal => cal.Active && cal.Date.Year == currDate.Year && cal.Date.Month == currDate.Month && cal.Date.Day == currDate.Day))
-                    Weekdays++;
+                    daysOff++;
             }
-            return Weekdays;
+            return daysOff;
         }
 
         /// <summary>
         /// Counts the run of consecutive non-working days starting at Date; a working Date returns
         /// 0, and Saturday followed by a working Monday returns 2.
         /// </summary>
-        internal static int isWeekend(DateTime Date,Direction direction)
+        internal static int CountDaysOffFrom(DateTime Date,Direction direction)
         {
             int offset=0;
             if (isDateHolliday(Date))
             {
                 offset++;
-                offset += isWeekend(Date.AddDays(1), direction);
+                offset += CountDaysOffFrom(Date.AddDays(1), direction);
             }
             return offset;
         }
@@ -126,13 +126,13 @@ namespace ObroBex
             return Weekdays;
         }
 
-        internal static int isWeekend(DateTime Date, Direction direction, string username)
+        internal static int CountDaysOffFrom(DateTime Date, Direction direction, string username)
         {
             int offset = 0;
             if (isDateHolliday(Date))
             {
                 offset++;
-                offset += isWeekend(Date.AddDays(1), direction);
+                offset += CountDaysOffFrom(Date.AddDays(1), direction);
             }
             // The user calendar is checked on Date alone, when the organisation calendar has not
             // counted it already; later days in the run use the organisation calendar only.

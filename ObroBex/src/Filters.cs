@@ -15,10 +15,10 @@ namespace ObroBex
             get { return isNew; }
             set { isNew = value; }
         }
-        public int IcmbEqual
+        public int IcmbWork
         {
-            get { return icmbEqual; }
-            set { icmbEqual = value; }
+            get { return icmbWork; }
+            set { icmbWork = value; }
         }
         public int IcmbRw
         {
@@ -63,7 +63,7 @@ namespace ObroBex
         /// A new instance starts with IsNew true and every option and value at 0.
         /// </summary>
         bool isNew = true;
-        int icmbEqual = 0;
+        int icmbWork = 0;
         int icmbRw = 0;
         int icmbWprocent = 0;
         int icmbMilestone = 0;

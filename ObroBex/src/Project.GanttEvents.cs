@@ -439,7 +439,7 @@ namespace ObroBex
                     // first working day after it.
                     if (Preds.FinnishDate > newValue)
                     {
-                        newValue = Calendar.AddDate(true, Preds.FinnishDate, true).AddDays(1 + Calendar.isWeekend(Preds.FinnishDate.Date.AddDays(1), Calendar.Direction.Right));
+                        newValue = Calendar.AddDate(true, Preds.FinnishDate, true).AddDays(1 + Calendar.CountDaysOffFrom(Preds.FinnishDate.Date.AddDays(1), Calendar.Direction.Right));
                     }
                 }
                 ProjectObject.Task = tsk;

@@ -99,7 +99,7 @@ namespace ObroBex
             if (Filter != null)
             {
                 if (!tsk.IsSummary)
-                    node.Visible = ProjectRules.ShowGrid(Filter.IcmbEqual, Filter.Work, work)
+                    node.Visible = ProjectRules.ShowGrid(Filter.IcmbWork, Filter.Work, work)
                         && ProjectRules.ShowGrid(Filter.IcmbRw, Filter.RemaingWork, remaining)
                         && ProjectRules.ShowGrid(Filter.IcmbWprocent, Filter.Workprocent, tsk.WorkPercent)
                         && (Filter.IcmbMilestone == 0 || tsk.IsMileStone == (Filter.IcmbMilestone == 1));

@@ -510,7 +510,7 @@ namespace ObroBex
             if (!tsk.getSummary())
             {
                 
-                gridProject.Visible = ProjectRules.ShowGrid(Filter.IcmbEqual, Filter.Work, (decimal)hrs);
+                gridProject.Visible = ProjectRules.ShowGrid(Filter.IcmbWork, Filter.Work, (decimal)hrs);
                 gridProject.Visible = gridProject.Visible && ProjectRules.ShowGrid(Filter.IcmbRw, Filter.RemaingWork, (decimal)rw);
                 gridProject.Visible = gridProject.Visible && ProjectRules.ShowGrid(Filter.IcmbWprocent, Filter.Workprocent, (decimal)wp);
                 // Milestone filter 1 shows only milestones and 2 shows only non-milestones, as far

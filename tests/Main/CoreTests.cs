@@ -61,11 +61,11 @@ public class CoreTests
         project.OrganCalendar = new List<OrganCalDetail> { new OrganCalDetail { Active = true, Date = monday.AddDays(7) }, new OrganCalDetail { Date = monday.AddDays(1) } };
         Assert.False(Calendar.isDateHolliday(monday.AddDays(1)));
         Assert.True(Calendar.isDateHolliday(monday.AddDays(5)));
-        Assert.Equal(3, Calendar.isWeekend(monday.AddDays(5), Calendar.Direction.Right));
-        Assert.Equal(0, Calendar.isWeekend(monday, Calendar.Direction.Right));
+        Assert.Equal(3, Calendar.CountDaysOffFrom(monday.AddDays(5), Calendar.Direction.Right));
+        Assert.Equal(0, Calendar.CountDaysOffFrom(monday, Calendar.Direction.Right));
         // A user's day off counts once, and a weekend is not counted again for the user.
         project.UserCalendar = new List<CalendarDetail> { new CalendarDetail { Active = true, Date = monday.AddDays(2), Username = "ann" } };
-        Assert.Equal((3, 1), (Calendar.isWeekend(monday.AddDays(5), Calendar.Direction.Right, "ann"), Calendar.isWeekend(monday.AddDays(2), Calendar.Direction.Right, "ann")));
+        Assert.Equal((3, 1), (Calendar.CountDaysOffFrom(monday.AddDays(5), Calendar.Direction.Right, "ann"), Calendar.CountDaysOffFrom(monday.AddDays(2), Calendar.Direction.Right, "ann")));
         Assert.Equal(6, Calendar.GetWorkingDays(Calendar.AddDate(false, monday.AddDays(8), true), monday));
         Assert.Equal(monday, Calendar.AddDate(true, monday.AddHours(15), true));
         Assert.Equal(monday.AddHours(23.99972), Calendar.AddDate(false, monday, true), TimeSpan.FromSeconds(1));
@@ -111,7 +111,7 @@ public class CoreTests
         Assert.Equal(5, project.Tasks.Count);
 
         // Work over 20 h and no milestones: Draft (16 h) stays hidden, Review (48 h) shows.
-        ShowMpp.Filter = new Filters { IcmbEqual = 2, Work = 20, IcmbMilestone = 2 };
+        ShowMpp.Filter = new Filters { IcmbWork = 2, Work = 20, IcmbMilestone = 2 };
         ShowMpp.DrawGantt(project);
         Assert.Equal((false, true), (roots[0].SubNodes[0].Visible, roots[0].SubNodes[1].Visible));
     }

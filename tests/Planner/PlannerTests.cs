@@ -392,7 +392,7 @@ public class PlannerTests : IDisposable
         Assert.Equal(new[] { true, true, false, false, true, true }, Enumerable.Range(0, 6).Select(op => ProjectRules.ShowGrid(op, 5, 5)));
         Name("A", "B");
         Edit(2, 5, "3");
-        ProjectObject.Filter = new Filters { IcmbEqual = 2, Work = 10 };
+        ProjectObject.Filter = new Filters { IcmbWork = 2, Work = 10 };
         ProjectObject.DrawGantt();
         Assert.Equal((false, true), (Row(1).Visible, Row(2).Visible));
     }

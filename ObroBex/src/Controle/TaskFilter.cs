@@ -25,7 +25,7 @@ namespace ObroBex.Controle
             {
                 return new Filters
                 {
-                    IcmbEqual = cmbWork.SelectedIndex,
+                    IcmbWork = cmbWork.SelectedIndex,
                     Work = numWork.Value,
                     IcmbRw = cmbRw.SelectedIndex,
                     RemaingWork = numRw.Value,
