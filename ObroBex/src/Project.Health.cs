@@ -19,18 +19,18 @@ private void AddPredecessors(NTier.BusinessLogic.Task tsk)
         {
             // Tasks that already appear as a link client get a fixed grid row (EUID, name, linked
             // task id) instead of being offered as new candidates.
-            if (Container.ObjectContainer.TaskLinks.Any(ts => ts.LinkCleintUID == item.MSPTaskEUID))
+            if (Container.ObjectContainer.TaskLinks.Any(ts => ts.SuccessorEUID == item.MSPTaskEUID))
             {
-                var taskl = Container.ObjectContainer.TaskLinks.First(ts => ts.LinkCleintUID == item.MSPTaskEUID);
+                var taskl = Container.ObjectContainer.TaskLinks.First(ts => ts.SuccessorEUID == item.MSPTaskEUID);
 
                 C1.Win.C1FlexGrid.Row rw = PredessorFlex.Rows.Add();
                 PredessorFlex.SetData(rw.Index, 0, item.MSPTaskEUID);
                 PredessorFlex.SetData(rw.Index, 1, item.TaskName);
-                PredessorFlex.SetData(rw.Index, 2, taskl.LinkCleintTaskId);
+                PredessorFlex.SetData(rw.Index, 2, taskl.PredecessorEUID);
             }
             else if (!ProjectRules.CheckNexLinkPredessors(Container.ObjectContainer.TaskLinks, CurrentTask, item))
             {
-                if (!Container.ObjectContainer.TaskLinks.Exists(ts => ts.LinkMainUID == item.MSPTaskEUID))
+                if (!Container.ObjectContainer.TaskLinks.Exists(ts => ts.PredecessorEUID == item.MSPTaskEUID))
                 {
 
                     // The combo list is one pipe-separated string of "MSPTaskID: TaskName"
@@ -227,9 +227,9 @@ private void AddPredecessors(NTier.BusinessLogic.Task tsk)
                 decimal remaining = 0;
                 // Timesheet entries for the selected task, reached through its assignments.
                 var taskTimesheets = (from ass in Container.ObjectContainer.Assignments
-                          where ass.TaskEUID == EUID
+                          where ass.MSPTaskUID == EUID
                           join tsh in Container.ObjectContainer.Timesheets on ass.AssignmentLocalId equals tsh.AssignmentId
-                          select new { tsh.WorkingDate, Workinghours = tsh.WorkingHours });
+                          select new { tsh.StartDate, Workinghours = tsh.WorkingHours });
 
 
 
@@ -246,7 +246,7 @@ private void AddPredecessors(NTier.BusinessLogic.Task tsk)
                     tskname = Container.ObjectContainer.Tasks.First(ts => ts.MSPTaskEUID == EUID).TaskName;
                     pstart = Container.ObjectContainer.Tasks.First(ts => ts.MSPTaskEUID == EUID).StartDate;
                     pfinish = Container.ObjectContainer.Tasks.First(ts => ts.MSPTaskEUID == EUID).FinnishDate;
-                    remaining = Container.ObjectContainer.Assignments.Where(tsk => tsk.TaskEUID == EUID).Sum(tsk => tsk.Work) / 1440;
+                    remaining = Container.ObjectContainer.Assignments.Where(tsk => tsk.MSPTaskUID == EUID).Sum(tsk => tsk.Work) / 1440;
                 }
 
 
@@ -282,11 +282,11 @@ private void AddPredecessors(NTier.BusinessLogic.Task tsk)
                     // that day, scaled by the same 1440 divisor.
                     if (EUID == 50000)
                         actualHoursPerDay = (from ts in Container.ObjectContainer.Timesheets
-                                             where ts.WorkingDate <= today
+                                             where ts.StartDate <= today
                                              select ts.WorkingHours).Sum();
                     else
                         actualHoursPerDay = (from ts in taskTimesheets
-                                             where ts.WorkingDate <= today
+                                             where ts.StartDate <= today
                                              select ts.Workinghours).Sum();
                     actualHoursPerDay = actualHoursPerDay / 1440;
                     pwork = new ProjectHealth();
@@ -337,8 +337,8 @@ private void AddPredecessors(NTier.BusinessLogic.Task tsk)
                     pstart = Container.ObjectContainer.Tasks.First(ts => ts.MSPTaskEUID == EUID).StartDate;
                     pfinish = Container.ObjectContainer.Tasks.First(ts => ts.MSPTaskEUID == EUID).FinnishDate;
                     dtcount = ProjectRules.CalcDuration(pfinish, pstart) / 1440;
-                    remaining = Container.ObjectContainer.Assignments.Where(tsk => tsk.TaskEUID == EUID).Sum(tsk => tsk.Work) / 1440;
-                    actual = Container.ObjectContainer.Assignments.Where(tsk => tsk.TaskEUID == EUID).Sum(tsk => tsk.ActualWork) / 1440;
+                    remaining = Container.ObjectContainer.Assignments.Where(tsk => tsk.MSPTaskUID == EUID).Sum(tsk => tsk.Work) / 1440;
+                    actual = Container.ObjectContainer.Assignments.Where(tsk => tsk.MSPTaskUID == EUID).Sum(tsk => tsk.ActualWork) / 1440;
 
                 }
                 TimeSpan span;

@@ -282,9 +282,9 @@ namespace ObroBex
                                 // Any links that name the deleted task as source or target are
                                 // removed from the data, and its assignments with them, so no link
                                 // or assignment points at a missing task.
-                                Container.ObjectContainer.TaskLinks.RemoveAll(xt => xt.TargetUID == rt.ID || xt.SourceUID == rt.ID);
+                                Container.ObjectContainer.TaskLinks.RemoveAll(xt => xt.SuccessorEUID == rt.ID || xt.PredecessorEUID == rt.ID);
 
-                                Container.ObjectContainer.Assignments.RemoveAll(xa => xa.TaskID == rt.ID);
+                                Container.ObjectContainer.Assignments.RemoveAll(xa => xa.MSPTaskUID == rt.ID);
 
                                 // Work, actuals and duration are zeroed before CalcSummary so the
                                 // summary totals drop this task's share while it is still in the

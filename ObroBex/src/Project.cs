@@ -158,9 +158,9 @@ namespace ObroBex
                     // This guards the task lookup below. The resource lookup has no guard: a
                     // missing user makes First throw, and the catch ends the fill before
                     // DrawAllcoation.
-                    if (Container.ObjectContainer.Tasks.Exists(task => task.MSPTaskUID == item.MSPTaskUID))
+                    if (Container.ObjectContainer.Tasks.Exists(task => task.MSPTaskEUID == item.MSPTaskUID))
                     {
-                        string taskname = Container.ObjectContainer.Tasks.First(task => task.MSPTaskUID == item.MSPTaskUID).TaskName;
+                        string taskname = Container.ObjectContainer.Tasks.First(task => task.MSPTaskEUID == item.MSPTaskUID).TaskName;
                         NTier.BusinessLogic.user user = Container.ObjectContainer.Ressources.First(us => us.UserId == item.ResourceId);
                         string username = user.Username + "(" + user.FirstName + " " + user.LastName + ")";
                         Row rn = c1FlexResoursesheet.Rows.Add();
@@ -297,9 +297,9 @@ namespace ObroBex
                 // whole fill through the catch below.
                 Container.ObjectContainer.Assignments.Where(ass => (from task in Container.ObjectContainer.Tasks
                            where
-                               task.MSPTaskUID == ass.MSPTaskUID && !(ass.Start.Value.Date > FDate || ass.Finish.Value.Date < SDate)
+                               task.MSPTaskEUID == ass.MSPTaskUID && !(ass.StartDate.Date > FDate || ass.FinnishDate.Date < SDate)
                            select task).Any() && selectedTasks.Exists(
-                                   t => t.MSPTaskUID == ass.MSPTaskUID) &&
+                                   t => t.MSPTaskEUID == ass.MSPTaskUID) &&
                                 (TSTaskUser.Checked ? true : ass.ResourceId == Convert.ToInt32(cmbUsersSheet.SelectedValue))).ToList().ForEach(item =>
                             {
                                 double minutes;
@@ -387,7 +387,7 @@ namespace ObroBex
                                             c1FlexTimesheet.SetData(localrow.Index, 0, item.MSPTaskUID);
                                             // The filter above guarantees the task exists; no such
                                             // check exists for the resource on the next line.
-                                            c1FlexTimesheet.SetData(localrow.Index, 1, Container.ObjectContainer.Tasks.Where((task) => task.MSPTaskUID == item.MSPTaskUID).FirstOrDefault().TaskName);
+                                            c1FlexTimesheet.SetData(localrow.Index, 1, Container.ObjectContainer.Tasks.Where((task) => task.MSPTaskEUID == item.MSPTaskUID).FirstOrDefault().TaskName);
                                             c1FlexTimesheet.SetData(localrow.Index, 2, Container.ObjectContainer.Ressources.Where((us => us.UserId == item.ResourceId)).FirstOrDefault().FirstName + " " + Container.ObjectContainer.Ressources.Where((us => us.UserId == item.ResourceId)).FirstOrDefault().LastName);
 
                                             // inx counts days from the window start, as the columns do.
@@ -512,7 +512,6 @@ namespace ObroBex
                     Container.ObjectContainer.Tasks.Add(tsk);
                     // Duration and work fields stay in minutes, as the plan keeps them.
                     tsk.ProjectClientId = tsk.TaskId;
-                    tsk.Milestone = tsk.IsMilestone;
                 });
 
                 //--------------------------Assignments
@@ -534,8 +533,8 @@ namespace ObroBex
                     lass.RemainingWork = item.RemainingWork;
                     lass.WorkPercent = item.WorkPercent;
                     lass.IsActive = item.IsActive;
-                    lass.Start = item.Start;
-                    lass.Finish = item.Finish;
+                    lass.StartDate = item.StartDate;
+                    lass.FinnishDate = item.FinnishDate;
                     lass.ActualFinish = item.ActualFinish;
                     lass.ActualStart = item.ActualStart;
                     lass.Units = item.Units;
@@ -545,14 +544,14 @@ namespace ObroBex
                     lass.ActualOvertimeCost = item.ActualOvertimeCost;
                     lass.ActualOvertimeWork = item.ActualOvertimeWork;
                     lass.ActualWork = item.ActualWork;
-                    lass.Start = item.Start;
-                    lass.Finish = item.Finish;
+                    lass.StartDate = item.StartDate;
+                    lass.FinnishDate = item.FinnishDate;
                     lass.ActualFinish = item.ActualFinish;
                     lass.ActualStart = item.ActualStart;
                     // If no task matches, FirstOrDefault yields null and this throws. The catch
                     // then ends the constructor with the remaining assignments, the critical path
                     // and the grid setup skipped.
-                    lass.ProjectClientId = Container.ObjectContainer.Tasks.Where(tt => tt.MSPTaskUID == lass.MSPTaskUID).FirstOrDefault().ProjectClientId;
+                    lass.ProjectClientId = Container.ObjectContainer.Tasks.Where(tt => tt.MSPTaskEUID == lass.MSPTaskUID).FirstOrDefault().ProjectClientId;
                     Container.ObjectContainer.Assignments.Add(lass);
                 }
                 // This runs only after tasks and assignments are fully loaded.

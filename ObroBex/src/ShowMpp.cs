@@ -265,7 +265,7 @@ namespace ObroBex
                         assignmentCount++;
                         var assign = (net.sf.mpxj.ResourceAssignment)assignments.get(k);
                         var taskassign = new NTier.BusinessLogic.Assignment();
-                        taskassign.AssignemtMSPEUID = newTask.MSPTaskEUID;
+                        taskassign.MSPTaskUID = newTask.MSPTaskEUID;
                         taskassign.IsActive = true;
                         taskassign.StartDate = new DateTime(assign.getStart().getYear() + 1900, assign.getStart().getMonth() + 1, assign.getStart().getDate(), 0, 0, 1);
                         taskassign.FinnishDate = new DateTime(assign.getFinish().getYear() + 1900, assign.getFinish().getMonth() + 1, assign.getFinish().getDate(), 0, 0, 1);
@@ -533,9 +533,9 @@ namespace ObroBex
                 for (int m = 0; m < linksPre.size(); m++)
                 {
                     var link = new NTier.BusinessLogic.TaskLink();
-                    link.ClientTaskID = thisTaskId;
+                    link.SuccessorEUID = thisTaskId;
                     var pr = (net.sf.mpxj.Relation)linksPre.get(m);
-                    link.LinkCleintTaskId = (pr.getTaskUniqueID()).intValue();
+                    link.PredecessorEUID = (pr.getTaskUniqueID()).intValue();
                     // The grid shows predecessor display IDs, while the link itself stores unique
                     // IDs.
                     relationsId += (pr.getTask().getID()).intValue().ToString() + ";";
@@ -562,10 +562,10 @@ namespace ObroBex
                 {
                     // A link whose task or predecessor has no row is skipped. That happens to
                     // tasks with no start date and to level-0 tasks.
-                    if (linkTable.Any(lt => lt.Key == link.ClientTaskID) && (linkTable.Any(lt => lt.Key == link.LinkCleintTaskId)))
+                    if (linkTable.Any(lt => lt.Key == link.SuccessorEUID) && (linkTable.Any(lt => lt.Key == link.PredecessorEUID)))
                     {
-                        TimeItem one = linkTable.First(lt => lt.Key == link.ClientTaskID).Value;
-                        TimeItem two = linkTable.First(lt => lt.Key == link.LinkCleintTaskId).Value;
+                        TimeItem one = linkTable.First(lt => lt.Key == link.SuccessorEUID).Value;
+                        TimeItem two = linkTable.First(lt => lt.Key == link.PredecessorEUID).Value;
                         // The link is drawn from the predecessor (two) to the dependent task
                         // (one), always as a finish-to-start line, whatever relation type the file
                         // holds.

@@ -29,7 +29,7 @@ public class ViewsTests
         // Assignment uids equal their task's uid, so the load also passes where it still
         // looks tasks up by assignment uid (Project.cs, the server constructor).
         Func<int, int, int, Assignment> ass = (t, res, units) => new Assignment
-        { MSPAssignmentUID = t, MSPTaskUID = t, ResourceId = res, Units = units, Work = 1440 * t, RemainingWork = 480 * t, WorkPercent = 25 * t, IsActive = true, Start = tasks[t - 1].StartDate, Finish = tasks[t - 1].FinnishDate };
+        { MSPAssignmentUID = t, MSPTaskUID = t, ResourceId = res, Units = units, Work = 1440 * t, RemainingWork = 480 * t, WorkPercent = 25 * t, IsActive = true, StartDate = tasks[t - 1].StartDate, FinnishDate = tasks[t - 1].FinnishDate };
         return new wsTimeSheets
         {
             Project = new NTier.BusinessLogic.Project { Name = "Plan", ProjectStart = Mon, ProjectFinish = Mon.AddDays(11), DailyWorkinghours = 7.5M },
@@ -138,7 +138,7 @@ public class ViewsTests
             // Logged work lets every day pass FillHours' test: still one row an assignment, and a
             // one-day assignment shows too.
             p.Assignments[2].ActualWork = 2;
-            p.Assignments.Add(new Assignment { MSPTaskUID = 2, ResourceId = 10, Work = 1440, RemainingWork = 1440, ActualWork = 2, IsActive = true, Start = Mon.AddDays(8).AddHours(8), Finish = Mon.AddDays(8).AddHours(17) });
+            p.Assignments.Add(new Assignment { MSPTaskUID = 2, ResourceId = 10, Work = 1440, RemainingWork = 1440, ActualWork = 2, IsActive = true, StartDate = Mon.AddDays(8).AddHours(8), FinnishDate = Mon.AddDays(8).AddHours(17) });
             Assert.Equal(new[] { "Design/Ann Lee", "Build/Bob Day", "Test/Ann Lee", "Build/Ann Lee" }, refresh());
         });
     }

@@ -11,8 +11,6 @@ namespace NTier.BusinessLogic
     {
         public int? MSPTaskEUID { get; set; }
         public int? MSPTaskID { get; set; }
-        /// <summary>The task's unique id under the name the assignments are matched by.</summary>
-        [XmlIgnore] public int? MSPTaskUID { get { return MSPTaskEUID; } set { MSPTaskEUID = value; } }
         public int ID { get; set; }
         public int ParentID { get; set; }
         public int UID { get; set; }
@@ -30,9 +28,6 @@ namespace NTier.BusinessLogic
         public decimal WorkPercent { get; set; }
         public bool IsSummary { get; set; }
         public bool IsMileStone { get; set; }
-        /// <summary>Other names of IsMileStone.</summary>
-        [XmlIgnore] public bool IsMilestone { get { return IsMileStone; } set { IsMileStone = value; } }
-        [XmlIgnore] public bool Milestone { get { return IsMileStone; } set { IsMileStone = value; } }
         public bool IsActive { get; set; }
         public int OutLineLevel { get; set; }
         public string Wbs { get; set; }
@@ -48,11 +43,8 @@ namespace NTier.BusinessLogic
     public class Assignment
     {
         public int? MSPAssignmentUID { get; set; }
-        /// <summary>The task's MSPTaskEUID; TaskEUID, AssignemtMSPEUID and TaskID are other names of it.</summary>
+        /// <summary>The task's MSPTaskEUID.</summary>
         public int? MSPTaskUID { get; set; }
-        [XmlIgnore] public int? TaskEUID { get { return MSPTaskUID; } set { MSPTaskUID = value; } }
-        [XmlIgnore] public int? AssignemtMSPEUID { get { return MSPTaskUID; } set { MSPTaskUID = value; } }
-        [XmlIgnore] public int? TaskID { get { return MSPTaskUID; } set { MSPTaskUID = value; } }
         public int? MSPResourceUID { get; set; }
         public int ResourceId { get; set; }
         public int AssignemntId { get; set; }
@@ -72,9 +64,6 @@ namespace NTier.BusinessLogic
         public DateTime? ActualFinish { get; set; }
         public DateTime StartDate { get; set; }
         public DateTime FinnishDate { get; set; }
-        /// <summary>Other names of StartDate and FinnishDate; null stores the default date.</summary>
-        [XmlIgnore] public DateTime? Start { get { return StartDate; } set { StartDate = value.GetValueOrDefault(); } }
-        [XmlIgnore] public DateTime? Finish { get { return FinnishDate; } set { FinnishDate = value.GetValueOrDefault(); } }
         public bool IsActive { get; set; }
     }
 
@@ -103,31 +92,23 @@ namespace NTier.BusinessLogic
 
     /// <summary>
     /// A finish-to-start link. Both ends hold MSPTaskEUIDs: PredecessorEUID the task that must
-    /// finish first, SuccessorEUID the task that waits for it. The other names reach these two.
+    /// finish first, SuccessorEUID the task that waits for it.
     /// </summary>
     [Serializable]
     public class TaskLink
     {
         public int? PredecessorEUID { get; set; }
         public int? SuccessorEUID { get; set; }
-        [XmlIgnore] public int? LinkCleintTaskId { get { return PredecessorEUID; } set { PredecessorEUID = value; } }
-        [XmlIgnore] public int? LinkMainUID { get { return PredecessorEUID; } set { PredecessorEUID = value; } }
-        [XmlIgnore] public int? SourceUID { get { return PredecessorEUID; } set { PredecessorEUID = value; } }
-        [XmlIgnore] public int? ClientTaskID { get { return SuccessorEUID; } set { SuccessorEUID = value; } }
-        [XmlIgnore] public int? LinkCleintUID { get { return SuccessorEUID; } set { SuccessorEUID = value; } }
-        [XmlIgnore] public int? TargetUID { get { return SuccessorEUID; } set { SuccessorEUID = value; } }
         public int LagDurationUnits { get; set; }
     }
 
     /// <summary>
-    /// Hours logged by a resource on one day. WorkingDate and WorkingHours (minutes) are other
-    /// names of StartDate and Houers (hours).
+    /// Hours logged by a resource on one day. WorkingHours gives Houers (hours) in minutes.
     /// </summary>
     [Serializable]
     public class Timesheet
     {
         public DateTime StartDate { get; set; }
-        [XmlIgnore] public DateTime WorkingDate { get { return StartDate; } set { StartDate = value; } }
         public int ResourceId { get; set; }
         public decimal Houers { get; set; }
         [XmlIgnore] public decimal WorkingHours { get { return Houers * 60; } set { Houers = value / 60; } }

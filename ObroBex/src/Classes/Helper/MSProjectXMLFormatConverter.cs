@@ -788,10 +788,10 @@ namespace ObroBex.Classes.Helper
                    XmlDocumentFragment taskPredecessorLinks = newDoc.CreateDocumentFragment();
 
 
-                   // Links are matched on ClientTaskID against the task's MSPTaskEUID. For a
+                   // Links are matched on SuccessorEUID against the task's MSPTaskEUID. For a
                    // task that received a newly generated UID, the match still uses the stored
                    // EUID, not the generated UID.
-                   foreach (TaskLink tl in taskLinks.Where(tl => tl.ClientTaskID == task.MSPTaskEUID))
+                   foreach (TaskLink tl in taskLinks.Where(tl => tl.SuccessorEUID == task.MSPTaskEUID))
                    {
                        taskLinkPresent = true;
 
@@ -800,9 +800,9 @@ namespace ObroBex.Classes.Helper
                        taskPredecessorLink = newDoc.CreateElement("PredecessorLink");
 
                        XmlElement taskPredUID = newDoc.CreateElement("PredecessorUID");
-                       // LinkCleintTaskId must equal the UID written for the predecessor task, or the
+                       // PredecessorEUID must equal the UID written for the predecessor task, or the
                        // link points at a task that does not exist in the file.
-                       XmlText taskPredUIDText = newDoc.CreateTextNode(tl.LinkCleintTaskId.ToString());
+                       XmlText taskPredUIDText = newDoc.CreateTextNode(tl.PredecessorEUID.ToString());
                        taskPredUID.AppendChild(taskPredUIDText);
 
                        XmlElement taskMSPType = newDoc.CreateElement("Type");
@@ -1209,7 +1209,7 @@ namespace ObroBex.Classes.Helper
 
                    XmlElement taskuid = newDoc.CreateElement("TaskUID");
                    // TaskUID must equal a UID written in the Tasks section.
-                   XmlText taskuidText = newDoc.CreateTextNode((assignment.AssignemtMSPEUID).ToString());
+                   XmlText taskuidText = newDoc.CreateTextNode((assignment.MSPTaskUID).ToString());
                    taskuid.AppendChild(taskuidText);
 
                    XmlElement resourceuid = newDoc.CreateElement("ResourceUID");
