@@ -369,7 +369,7 @@ namespace ObroBex
 
                 Task newTask = new Task();
                 newTask.MSPTaskEUID = 0;
-                newTask.ConstraintType = 1;
+                newTask.ConstraintType = (int)Global.TaskConstraintType.As_Late_As_Possible;
 
                 // Row numbers in column 0 start at 1 while the task list is indexed from 0, so row
                 // 5 inserts at list index 4, ahead of the selected task, the same place the new

@@ -573,7 +573,7 @@ namespace ObroBex
                 FileName = FName;
                 this.Text = FName;
                 // Default working day of 7.5 hours for projects opened from a file.
-                Container.ObjectContainer.CurrentProject.DailyWorkinghours = 7.5M;
+                Container.ObjectContainer.CurrentProject.DailyWorkinghours = (decimal)HoursPerDay;
                 int lastLinePos;
                 // The extension test ignores case. .mpp files open read-only.
                 if (FileName.ToLower().EndsWith(".mpp"))
