@@ -370,12 +370,12 @@ private void AddPredecessors(NTier.BusinessLogic.Task tsk)
 
                 // Planned burn per step is remaining divided by span days plus one, times the
                 // step. E.g. remaining 20, nt 10, step 2 gives 4 per point.
-                decimal hoursPerday = ((remaining / (decimal)(nt)) * (decimal)ndays);
+                decimal hoursPerday = ((remaining / nt) * ndays);
                 if (!Projected)
                 {
                     // The forecast uses the actual rate so far instead: actual divided by days
                     // elapsed up to now plus one, times the step.
-                    hoursPerday = ((actual / (decimal)(span.Days + 1)) * (decimal)ndays);
+                    hoursPerday = ((actual / (span.Days + 1)) * ndays);
                 }
                 decimal actualHoursPerDay = 0;               
                 // Each point subtracts one more step of burn, so the line falls linearly and can

@@ -242,9 +242,9 @@ namespace ObroBex
                     newTask.OutLineLevel = OutLineLevel;
                     // The duration value is scaled by 1440, the number of minutes in a day, e.g.
                     // 0.5 becomes 720.
-                    newTask.ActualWork = (decimal)tsk.getActualWork().getDuration() * new decimal(1440);
-                    newTask.Work = (decimal?)((decimal)tsk.getWork().getDuration() * new decimal(1440));
-                    newTask.RemainingWork = (decimal)tsk.getRemainingWork().getDuration() * new decimal(1440); ;
+                    newTask.ActualWork = (decimal)tsk.getActualWork().getDuration() * 1440;
+                    newTask.Work = (decimal)tsk.getWork().getDuration() * 1440;
+                    newTask.RemainingWork = (decimal)tsk.getRemainingWork().getDuration() * 1440;
                     newTask.IsSummary = tsk.getSummary();
                     // Only non-summary work adds to the total, so work that summary tasks roll up
                     // is not counted twice. The total is cleared after the loop and is not used
@@ -271,9 +271,9 @@ namespace ObroBex
                         taskassign.FinnishDate = new DateTime(assign.getFinish().getYear() + 1900, assign.getFinish().getMonth() + 1, assign.getFinish().getDate(), 0, 0, 1);
                         taskassign.Units = assign.getUnits().intValue();
                         var rw = assign.getRemainingWork();
-                        taskassign.RemainingWork = (decimal)rw.getDuration() * new decimal(1440);
-                        taskassign.Work  = (decimal)assign.getWork().getDuration() * new decimal(1440); ;
-                        taskassign.ActualWork  = (decimal)assign.getActualWork().getDuration() * new decimal(1440);
+                        taskassign.RemainingWork = (decimal)rw.getDuration() * 1440;
+                        taskassign.Work  = (decimal)assign.getWork().getDuration() * 1440;
+                        taskassign.ActualWork  = (decimal)assign.getActualWork().getDuration() * 1440;
                         // WorkPercent is left unset when Work is zero, which avoids dividing by
                         // zero. For example, 120 actual out of 480 gives 25.
                         if (taskassign.Work > 0) taskassign.WorkPercent = taskassign.ActualWork / taskassign.Work * 100;

@@ -163,7 +163,7 @@ namespace ObroBex
                 result += "¤";
                 result += SerializeHelper.Serialize(CurrobjectContainer.Assignments);
                 result += "¤";
-                result += SerializeHelper.Serialize((object)CurrobjectContainer.CurrentProject.DailyWorkinghours);
+                result += SerializeHelper.Serialize(CurrobjectContainer.CurrentProject.DailyWorkinghours);
                 result += "¤";
                 result += SerializeHelper.Serialize(CurrobjectContainer.Timesheets);
                 result += "¤";
