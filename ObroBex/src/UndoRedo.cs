@@ -72,13 +72,12 @@ namespace ObroBex
         }
 
         /// <summary>
-        /// Deep copy made by a serialise and deserialise round trip of the parts SeriolizeProject
+        /// Deep copy made by a serialise and deserialise round trip of the parts SerializeProject
         /// writes; the calendars and Workingunit are the current container's.
         /// </summary>
         internal ProjectClasses Copy(ProjectClasses ProjectData)
         {
-            string PC = this.SeriolizeProject(ProjectData);
-            ProjectClasses ProjectClasses = this.DeseriolizeProject(PC);
+            ProjectClasses ProjectClasses = this.DeserializeProject(this.SerializeProject(ProjectData));
             ProjectClasses.Workingunit = this.CurrentContainer.Workingunit;
             ProjectClasses.OrganizationCalendars = this.CurrentContainer.OrganizationCalendars;
             ProjectClasses.OrganCalDetails = this.CurrentContainer.OrganCalDetails;
@@ -87,52 +86,44 @@ namespace ObroBex
 
         }
 
-        internal ProjectClasses DeseriolizeProject(string serializedResult)
+        internal ProjectClasses DeserializeProject(string serializedResult)
         {
             ProjectClasses CopyProjectData = new ProjectClasses();
             // A failing part, or too few parts, stops the reading. That part and all later ones
             // keep their default values.
             try
             {
-                // Parts come in the order SeriolizeProject writes them, and the trailing separator
+                // Parts come in the order SerializeProject writes them, and the trailing separator
                 // adds an eighth, empty part. A part whose text contains the separator would shift
                 // every later field.
                 string[] result = serializedResult.Split('¤');
-                string CurrObj = "";
                 #region Project
-                CurrObj = result[0];
-                CopyProjectData.CurrentProject = SerializeHelper.Deserialize<global::NTier.BusinessLogic.Project>(CurrObj);
+                CopyProjectData.CurrentProject = SerializeHelper.Deserialize<global::NTier.BusinessLogic.Project>(result[0]);
                 #endregion
                 #region tasks
-                CurrObj = result[1];
-                CopyProjectData.Tasks = SerializeHelper.Deserialize<List<global::NTier.BusinessLogic.Task>>(CurrObj);
+                CopyProjectData.Tasks = SerializeHelper.Deserialize<List<global::NTier.BusinessLogic.Task>>(result[1]);
                 #endregion
 
                 #region tasklinks
-                CurrObj = result[2];
-                CopyProjectData.TaskLinks = SerializeHelper.Deserialize<List<global::NTier.BusinessLogic.TaskLink>>(CurrObj);
+                CopyProjectData.TaskLinks = SerializeHelper.Deserialize<List<global::NTier.BusinessLogic.TaskLink>>(result[2]);
                 #endregion
 
                 #region ressources
-                CurrObj = result[3];
-                CopyProjectData.Ressources = SerializeHelper.Deserialize<List<user>>(CurrObj);
+                CopyProjectData.Ressources = SerializeHelper.Deserialize<List<user>>(result[3]);
                 #endregion
 
                 #region assignments
-                CurrObj = result[4];
-                CopyProjectData.Assignments = SerializeHelper.Deserialize<List<Assignment>>(CurrObj);
+                CopyProjectData.Assignments = SerializeHelper.Deserialize<List<Assignment>>(result[4]);
                 #endregion
 
                 #region daily working hours
                 // Must come after the project part, because it overwrites DailyWorkinghours on the
                 // project read from part 0.
-                CurrObj = result[5];
-                CopyProjectData.CurrentProject.DailyWorkinghours = SerializeHelper.Deserialize<decimal>(CurrObj);
+                CopyProjectData.CurrentProject.DailyWorkinghours = SerializeHelper.Deserialize<decimal>(result[5]);
                 #endregion
 
                 #region Timesheet
-                CurrObj = result[6];
-                CopyProjectData.Timesheets = SerializeHelper.Deserialize<List<Timesheet>>(CurrObj);
+                CopyProjectData.Timesheets = SerializeHelper.Deserialize<List<Timesheet>>(result[6]);
                 #endregion
 
 
@@ -146,12 +137,12 @@ namespace ObroBex
             return CopyProjectData;
         }
 
-        internal string SeriolizeProject(ProjectClasses CurrobjectContainer)
+        internal string SerializeProject(ProjectClasses CurrobjectContainer)
         {
             string result = "";
             try
             {
-                // This order fixes each part's index in DeseriolizeProject, so change both
+                // This order fixes each part's index in DeserializeProject, so change both
                 // together.
                 result = SerializeHelper.Serialize(CurrobjectContainer.CurrentProject);
                 result += "¤";
@@ -230,8 +221,8 @@ namespace ObroBex
         {
             if (this.Index < this.objectContainerList.Count - 1)
             {
-                int undoIndex = this.Index + 1;
-                ProjectClasses ProjectData = this.objectContainerList[undoIndex];
+                int redoIndex = this.Index + 1;
+                ProjectClasses ProjectData = this.objectContainerList[redoIndex];
                 this.Index++;
                 // Copied for the same reason as in Undo. At the last slot nothing happens.
                 this.CurrentContainer = Copy(ProjectData);

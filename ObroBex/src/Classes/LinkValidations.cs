@@ -58,10 +58,8 @@ namespace ObroBex.Classes
             if ((NextTimedItem != null) && (thedraggedToTimedItem != null))
             {
                 ArrayList TheLinksFromStart = gantt1.TimeItemLinks.GetLinksFromStart(NextTimedItem);
-                ArrayList TheLinksFromTarget = gantt1.TimeItemLinks.GetLinksFromTarget(thedraggedToTimedItem);
 
                 List<TimeItemLink> TimeItemLinks1 = new List<TimeItemLink>();
-                List<TimeItemLink> TimeItemLinks2 = new List<TimeItemLink>();
 
                 foreach (TimeItemLink Link in TheLinksFromStart)
                 {
