@@ -28,7 +28,7 @@ private void AddPredecessors(NTier.BusinessLogic.Task tsk)
                 PredessorFlex.SetData(rw.Index, 1, item.TaskName);
                 PredessorFlex.SetData(rw.Index, 2, taskl.PredecessorEUID);
             }
-            else if (!ProjectRules.CheckNexLinkPredessors(Container.ObjectContainer.TaskLinks, CurrentTask, item))
+            else if (!ProjectRules.CheckNextLinkPredecessors(Container.ObjectContainer.TaskLinks, CurrentTask, item))
             {
                 if (!Container.ObjectContainer.TaskLinks.Exists(ts => ts.PredecessorEUID == item.MSPTaskEUID))
                 {

@@ -137,7 +137,7 @@ namespace ObroBex
         /// current task, it is the task itself or a summary, it already is its predecessor, or it
         /// follows the task through links (the new link would close a circle).
         /// </summary>
-        internal static bool CheckNexLinkPredessors(List<TaskLink> links, Task current, Task candidate)
+        internal static bool CheckNextLinkPredecessors(List<TaskLink> links, Task current, Task candidate)
         {
             if (current == null || candidate == current || candidate.IsSummary) return true;
             if (links.Any(l => l.SuccessorEUID == current.MSPTaskEUID && l.PredecessorEUID == candidate.MSPTaskEUID)) return true;

@@ -381,8 +381,8 @@ public class PlannerTests : IDisposable
         Validate(b, D(0), Calendar.Direction.Left);
         Assert.Equal(D(4), b.StartDate);
         var links = ProjectRules.TaskLinks;
-        Assert.Equal((true, true, true, false), (ProjectRules.CheckNexLinkPredessors(links, a, c), ProjectRules.CheckNexLinkPredessors(links, b, a),
-            ProjectRules.CheckNexLinkPredessors(links, a, a), ProjectRules.CheckNexLinkPredessors(links, c, a)));
+        Assert.Equal((true, true, true, false), (ProjectRules.CheckNextLinkPredecessors(links, a, c), ProjectRules.CheckNextLinkPredecessors(links, b, a),
+            ProjectRules.CheckNextLinkPredecessors(links, a, a), ProjectRules.CheckNextLinkPredecessors(links, c, a)));
     }
 
     [Fact]
