@@ -203,24 +203,24 @@ namespace ObroBex.Classes.Helper
                projectEnd = projectEnd.Replace("23:59:59", "17:00:00");
                XmlText xmlTextProjectStart = newDoc.CreateTextNode(projectStart);
                XmlText xmlTextProjectEnd = newDoc.CreateTextNode(projectEnd);
-               XmlText xmlTextCd = newDoc.CreateTextNode("1");
+               XmlText xmlTextFYStartDate = newDoc.CreateTextNode("1");
                XmlText xmlTextCriticalSlackLimit = newDoc.CreateTextNode("0");
                XmlText xmlTextCurrencyDigit = newDoc.CreateTextNode("2");
                XmlText xmlTextCurrencyPosition = newDoc.CreateTextNode("0");
                XmlText xmlTextCalendarUID = newDoc.CreateTextNode("1");
                XmlText xmlTextDefaultStartTime = newDoc.CreateTextNode("08:00:00");
-               XmlText xmlTextDefaultFinisTime = newDoc.CreateTextNode("17:00:00");
+               XmlText xmlTextDefaultFinishTime = newDoc.CreateTextNode("17:00:00");
                // These three values work together: 480 minutes per day is the 8-hour day, 2400
                // minutes per week is five such days, and 20 days per month matches that five-day
                // week.
                XmlText xmlTextMinutesPerDay = newDoc.CreateTextNode("480");
                XmlText xmlTextMinutesPerWeek = newDoc.CreateTextNode("2400");
                XmlText xmlTextDaysPerMonth = newDoc.CreateTextNode("20");
-               XmlText xmlTextDefualtTaskType = newDoc.CreateTextNode("0");
+               XmlText xmlTextDefaultTaskType = newDoc.CreateTextNode("0");
                XmlText xmlTextDefaultFixedCostAccrual = newDoc.CreateTextNode("3");
                XmlText xmlTextDefaultStandardRate = newDoc.CreateTextNode("0");
                XmlText xmlTextDefaultOvertimeRate = newDoc.CreateTextNode("0");
-               XmlText xmlTextDefatulDurationFormat = newDoc.CreateTextNode("7");
+               XmlText xmlTextDefaultDurationFormat = newDoc.CreateTextNode("7");
                XmlText xmlTextDefaultWorkFormat = newDoc.CreateTextNode("2");
                XmlText xmlTextEditableActualCosts = newDoc.CreateTextNode("0");
                XmlText xmlTextHonorConstraints = newDoc.CreateTextNode("0");
@@ -457,8 +457,8 @@ namespace ObroBex.Classes.Helper
                    // Duration of 2880 gives 2 * 8 = 16, which is written as PT16H0M0S.
                    decimal durationValue = Math.Round(Convert.ToDecimal(task.Duration / 1440) * dailyWorkingHours, 2);
                    decimal hourPart = getHourOrMinutePart(durationValue, true, false);
-                   decimal minutePArt = getHourOrMinutePart(durationValue, false, true);
-                   XmlText durationText = newDoc.CreateTextNode(String.Format("PT{0}H{1}M0S", hourPart, minutePArt));
+                   decimal minutePart = getHourOrMinutePart(durationValue, false, true);
+                   XmlText durationText = newDoc.CreateTextNode(String.Format("PT{0}H{1}M0S", hourPart, minutePart));
                    duration.AppendChild(durationText);
 
                    XmlElement taskDurationFormat = newDoc.CreateElement("DurationFormat");
@@ -472,8 +472,8 @@ namespace ObroBex.Classes.Helper
                    // written as PT2H0M0S, and 2160 gives 1.5, written as PT1H30M0S.
                    decimal workValue = Convert.ToDecimal(task.Work) / 1440;
                    decimal hPart = getHourOrMinutePart(workValue, true, false);
-                   decimal minPArt = getHourOrMinutePart(workValue, false, true);
-                   XmlText workText = newDoc.CreateTextNode(String.Format("PT{0}H{1}M0S", hPart, minPArt));
+                   decimal minPart = getHourOrMinutePart(workValue, false, true);
+                   XmlText workText = newDoc.CreateTextNode(String.Format("PT{0}H{1}M0S", hPart, minPart));
                    work.AppendChild(workText);
 
                    XmlElement taskStop = newDoc.CreateElement("Stop");
@@ -533,13 +533,13 @@ namespace ObroBex.Classes.Helper
                    XmlText taskIsSubProjectText = newDoc.CreateTextNode("0");
                    taskIsSubProject.AppendChild(taskIsSubProjectText);
 
-                   XmlElement taskIsSubProjectISReadOnly = newDoc.CreateElement("IsSubprojectReadOnly");
-                   XmlText taskIsSubProjectSReadOnlyText = newDoc.CreateTextNode("0");
-                   taskIsSubProjectISReadOnly.AppendChild(taskIsSubProjectSReadOnlyText);
+                   XmlElement taskIsSubProjectReadOnly = newDoc.CreateElement("IsSubprojectReadOnly");
+                   XmlText taskIsSubProjectReadOnlyText = newDoc.CreateTextNode("0");
+                   taskIsSubProjectReadOnly.AppendChild(taskIsSubProjectReadOnlyText);
 
-                   XmlElement taskExternalText = newDoc.CreateElement("ExternalTask");
-                   XmlText taskExtrenalTaskText = newDoc.CreateTextNode("0");
-                   taskExternalText.AppendChild(taskExtrenalTaskText);
+                   XmlElement taskExternalTask = newDoc.CreateElement("ExternalTask");
+                   XmlText taskExternalTaskText = newDoc.CreateTextNode("0");
+                   taskExternalTask.AppendChild(taskExternalTaskText);
 
                    XmlElement taskEarlyStart = newDoc.CreateElement("EarlyStart");
                    if (task.StartDate < Convert.ToDateTime("01 Jan 2000"))
@@ -597,8 +597,8 @@ namespace ObroBex.Classes.Helper
                    taskTotalSlack.AppendChild(taskTotalSlackText);
 
                    XmlElement taskFixedCost = newDoc.CreateElement("FixedCost");
-                   XmlText taskFixecCostText = newDoc.CreateTextNode("0");
-                   taskFixedCost.AppendChild(taskFixecCostText);
+                   XmlText taskFixedCostText = newDoc.CreateTextNode("0");
+                   taskFixedCost.AppendChild(taskFixedCostText);
 
                    XmlElement taskFixedCostAccrual = newDoc.CreateElement("FixedCostAccrual");
                    XmlText taskFixedCostAccrualText = newDoc.CreateTextNode("3");
@@ -658,8 +658,8 @@ namespace ObroBex.Classes.Helper
                    XmlElement taskActualDuration = newDoc.CreateElement("ActualDuration");
                    // The ActualDuration element is written as PT0H0M0S whatever resultHours holds.
                    decimal resultHours = Convert.ToDecimal(task.Duration / 1440);
-                   decimal hours = 0, realMinuates = 0;
-                   XmlText taskActualDurationText = newDoc.CreateTextNode(String.Format("PT{0}H{1}M0S", hours, realMinuates));
+                   decimal hours = 0, realMinutes = 0;
+                   XmlText taskActualDurationText = newDoc.CreateTextNode(String.Format("PT{0}H{1}M0S", hours, realMinutes));
                    taskActualDuration.AppendChild(taskActualDurationText);
 
                    XmlElement taskActualCost = newDoc.CreateElement("ActualCost");
@@ -684,9 +684,9 @@ namespace ObroBex.Classes.Helper
                    taskActualOverTimeWork.AppendChild(taskActualOverTimeWorkText);
 
                    XmlElement taskRegularWork = newDoc.CreateElement("RegularWork");
-                   decimal taskRegularWorkDoeild = Convert.ToDecimal(task.Work) / 1440;
-                   decimal regularHourPart = getHourOrMinutePart(taskRegularWorkDoeild, true, false);
-                   decimal regularMinutePart = getHourOrMinutePart(taskRegularWorkDoeild, false, true);
+                   decimal taskRegularWorkDecimal = Convert.ToDecimal(task.Work) / 1440;
+                   decimal regularHourPart = getHourOrMinutePart(taskRegularWorkDecimal, true, false);
+                   decimal regularMinutePart = getHourOrMinutePart(taskRegularWorkDecimal, false, true);
                    XmlText taskRegularWorkText = newDoc.CreateTextNode(String.Format("PT{0}H{1}M0S", regularHourPart, regularMinutePart));
                    taskRegularWork.AppendChild(taskRegularWorkText);
 
@@ -774,9 +774,9 @@ namespace ObroBex.Classes.Helper
                    XmlText taskBCWPText = newDoc.CreateTextNode("0");
                    taskBCWP.AppendChild(taskBCWPText);
 
-                   XmlElement taskPhyscalPercentageComplete = newDoc.CreateElement("PhysicalPercentComplete");
-                   XmlText taskPhyscalPercentageCompleteText = newDoc.CreateTextNode("0");
-                   taskPhyscalPercentageComplete.AppendChild(taskPhyscalPercentageCompleteText);
+                   XmlElement taskPhysicalPercentageComplete = newDoc.CreateElement("PhysicalPercentComplete");
+                   XmlText taskPhysicalPercentageCompleteText = newDoc.CreateTextNode("0");
+                   taskPhysicalPercentageComplete.AppendChild(taskPhysicalPercentageCompleteText);
 
                    XmlElement taskEarnedValueMethod = newDoc.CreateElement("EarnedValueMethod");
                    XmlText taskEarnedValueText = newDoc.CreateTextNode("0");
@@ -819,27 +819,27 @@ namespace ObroBex.Classes.Helper
                        XmlText taskLinkText = newDoc.CreateTextNode("0");
                        taskLink.AppendChild(taskLinkText);
 
-                       XmlElement taskLagFormative = newDoc.CreateElement("LagFormat");
-                       XmlText taskLagFormativeText = newDoc.CreateTextNode("7");
-                       taskLagFormative.AppendChild(taskLagFormativeText);
+                       XmlElement taskLagFormat = newDoc.CreateElement("LagFormat");
+                       XmlText taskLagFormatText = newDoc.CreateTextNode("7");
+                       taskLagFormat.AppendChild(taskLagFormatText);
 
                        taskPredecessorLink.AppendChild(taskPredUID);
                        taskPredecessorLink.AppendChild(taskMSPType);
                        taskPredecessorLink.AppendChild(taskTaskCrossProject);
                        taskPredecessorLink.AppendChild(taskLink);
-                       taskPredecessorLink.AppendChild(taskLagFormative);
+                       taskPredecessorLink.AppendChild(taskLagFormat);
                        taskPredecessorLinks.AppendChild(taskPredecessorLink);
                     }
 
-                   XmlElement taskActuaWorkProtected = newDoc.CreateElement("ActualWorkProtected");
+                   XmlElement taskActualWorkProtected = newDoc.CreateElement("ActualWorkProtected");
                    decimal actualWorkProtectedHourPart = 0;
-                   XmlText taskActuaWorkProtectedText = newDoc.CreateTextNode(String.Format("PT{0}H0M0S", actualWorkProtectedHourPart));
-                   taskActuaWorkProtected.AppendChild(taskActuaWorkProtectedText);
+                   XmlText taskActualWorkProtectedText = newDoc.CreateTextNode(String.Format("PT{0}H0M0S", actualWorkProtectedHourPart));
+                   taskActualWorkProtected.AppendChild(taskActualWorkProtectedText);
 
-                   XmlElement taskActualOvertimeProjected = newDoc.CreateElement("ActualOvertimeWorkProtected");
+                   XmlElement taskActualOvertimeProtected = newDoc.CreateElement("ActualOvertimeWorkProtected");
                    decimal actualOvertimeProtectedHourPart = 0;
-                   XmlText taskActualOvertimeProjectedText = newDoc.CreateTextNode(String.Format("PT{0}H0M0S", actualOvertimeProtectedHourPart));
-                   taskActualOvertimeProjected.AppendChild(taskActualOvertimeProjectedText);
+                   XmlText taskActualOvertimeProtectedText = newDoc.CreateTextNode(String.Format("PT{0}H0M0S", actualOvertimeProtectedHourPart));
+                   taskActualOvertimeProtected.AppendChild(taskActualOvertimeProtectedText);
 
                    // Child order follows the order in which elements appear in the task schema.
                    // Optional elements are skipped when null, as happens for the dummy task's
@@ -872,8 +872,8 @@ namespace ObroBex.Classes.Helper
                    elemTask.AppendChild(taskSummary);
                    elemTask.AppendChild(taskCritical);
                    elemTask.AppendChild(taskIsSubProject);
-                   elemTask.AppendChild(taskIsSubProjectISReadOnly);
-                   elemTask.AppendChild(taskExternalText);
+                   elemTask.AppendChild(taskIsSubProjectReadOnly);
+                   elemTask.AppendChild(taskExternalTask);
                    elemTask.AppendChild(taskEarlyStart);
                    elemTask.AppendChild(taskEarlyFinish);
                    elemTask.AppendChild(taskLateStart);
@@ -914,13 +914,13 @@ namespace ObroBex.Classes.Helper
                    elemTask.AppendChild(taskRollUp);
                    elemTask.AppendChild(taskBCWs);
                    elemTask.AppendChild(taskBCWP);
-                   elemTask.AppendChild(taskPhyscalPercentageComplete);
+                   elemTask.AppendChild(taskPhysicalPercentageComplete);
                    elemTask.AppendChild(taskEarnedValueMethod);
                    // Every PredecessorLink element built in the loop is attached to the task.
                    if (taskLinkPresent)
                         elemTask.AppendChild(taskPredecessorLinks);
-                   elemTask.AppendChild(taskActuaWorkProtected);
-                   elemTask.AppendChild(taskActualOvertimeProjected);
+                   elemTask.AppendChild(taskActualWorkProtected);
+                   elemTask.AppendChild(taskActualOvertimeProtected);
 
                    Tasks.AppendChild(elemTask);
                }
@@ -992,9 +992,9 @@ namespace ObroBex.Classes.Helper
                    XmlText resource_canLevelText = newDoc.CreateTextNode("1");
                    resource_canLevel.AppendChild(resource_canLevelText);
 
-                   XmlElement resource_accursAt = newDoc.CreateElement("AccrueAt");
+                   XmlElement resource_accrueAt = newDoc.CreateElement("AccrueAt");
                    XmlText resource_accrueAtText = newDoc.CreateTextNode("3");
-                   resource_accursAt.AppendChild(resource_accrueAtText);
+                   resource_accrueAt.AppendChild(resource_accrueAtText);
 
                    XmlElement resource_work = newDoc.CreateElement("Work");
                    decimal resourceWorkHourPart = 0;
@@ -1031,9 +1031,9 @@ namespace ObroBex.Classes.Helper
                    XmlText resource_RemainingOTWorkText = newDoc.CreateTextNode(String.Format("PT{0}H0M0S", resourceRemainingOTHourPart));
                    resource_RemainingOTWork.AppendChild(resource_RemainingOTWorkText);
 
-                   XmlElement resource_PercentageWOrkComplete = newDoc.CreateElement("PercentWorkComplete");
+                   XmlElement resource_PercentageWorkComplete = newDoc.CreateElement("PercentWorkComplete");
                    XmlText resource_PercentageWorkCompleteText = newDoc.CreateTextNode("0");
-                   resource_PercentageWOrkComplete.AppendChild(resource_PercentageWorkCompleteText);
+                   resource_PercentageWorkComplete.AppendChild(resource_PercentageWorkCompleteText);
 
                    XmlElement resource_StandardRate = newDoc.CreateElement("StandardRate");
                    XmlText resource_standardRateText = newDoc.CreateTextNode("0");
@@ -1068,12 +1068,12 @@ namespace ObroBex.Classes.Helper
                    resource_actualCost.AppendChild(resource_actualCostText);
 
                    XmlElement resource_AOCost = newDoc.CreateElement("ActualOvertimeCost");
-                   XmlText resource_AOCostircostText = newDoc.CreateTextNode("0");
-                   resource_AOCost.AppendChild(resource_AOCostircostText);
+                   XmlText resource_AOCostText = newDoc.CreateTextNode("0");
+                   resource_AOCost.AppendChild(resource_AOCostText);
 
-                   XmlElement resource_RemainignCost = newDoc.CreateElement("RemainingCost");
+                   XmlElement resource_RemainingCost = newDoc.CreateElement("RemainingCost");
                    XmlText resource_RemainingCostText = newDoc.CreateTextNode("0");
-                   resource_RemainignCost.AppendChild(resource_RemainingCostText);
+                   resource_RemainingCost.AppendChild(resource_RemainingCostText);
 
                    XmlElement resource_ROCost = newDoc.CreateElement("RemainingOvertimeCost");
                    XmlText resource_ROCostText = newDoc.CreateTextNode("0");
@@ -1154,7 +1154,7 @@ namespace ObroBex.Classes.Helper
                    resource.AppendChild(resource_peakUnits);
                    resource.AppendChild(resource_overAllocated);
                    resource.AppendChild(resource_canLevel);
-                   resource.AppendChild(resource_accursAt);
+                   resource.AppendChild(resource_accrueAt);
                    resource.AppendChild(resource_work);
                    resource.AppendChild(resource_RegularWork);
                    resource.AppendChild(resource_OvertimeWork);
@@ -1162,7 +1162,7 @@ namespace ObroBex.Classes.Helper
                    resource.AppendChild(resource_RemainingWork);
                    resource.AppendChild(resource_ActualOTWork);
                    resource.AppendChild(resource_RemainingOTWork);
-                   resource.AppendChild(resource_PercentageWOrkComplete);
+                   resource.AppendChild(resource_PercentageWorkComplete);
                    resource.AppendChild(resource_StandardRate);
                    resource.AppendChild(resource_StandardrateFormat);
                    resource.AppendChild(resource_Cost);
@@ -1175,7 +1175,7 @@ namespace ObroBex.Classes.Helper
                    // The same node is appended twice. The second AppendChild moves it rather than
                    // copying it, so it appears only once in the file.
                    resource.AppendChild(resource_AOCost);
-                   resource.AppendChild(resource_RemainignCost);
+                   resource.AppendChild(resource_RemainingCost);
                    resource.AppendChild(resource_ROCost);
                    resource.AppendChild(resource_workVariance);
                    resource.AppendChild(resource_CostVariance);
@@ -1245,9 +1245,9 @@ namespace ObroBex.Classes.Helper
                    // Assignment work values use the same divide-by-1440 hour conversion as task
                    // Work. For example, 2160 becomes 1.5 and is written as PT1H30M0S.
                    decimal actualWorkToBeUsed = assignment.ActualWork / 1440;
-                   decimal actualHourPaty = getHourOrMinutePart(actualWorkToBeUsed, true, false);
+                   decimal actualHourPart = getHourOrMinutePart(actualWorkToBeUsed, true, false);
                    decimal actualMinutePart = getHourOrMinutePart(actualWorkToBeUsed, false, true);
-                   XmlText actualworkText = newDoc.CreateTextNode(String.Format("PT{0}H{1}M0S", actualHourPaty, actualMinutePart));
+                   XmlText actualworkText = newDoc.CreateTextNode(String.Format("PT{0}H{1}M0S", actualHourPart, actualMinutePart));
                    actualwork.AppendChild(actualworkText);
 
                    XmlElement actwp = newDoc.CreateElement("ACWP");
@@ -1279,22 +1279,22 @@ namespace ObroBex.Classes.Helper
                    delay.AppendChild(xmlTextDelay);
 
                    XmlElement finish = newDoc.CreateElement("Finish");
-                   String fss = DatetoString(assignment.FinnishDate, false);
-                   fss = fss.Replace("23:59:59", "17:00:00");
-                   XmlText xmlTextFinish = newDoc.CreateTextNode(fss);
+                   String finishS = DatetoString(assignment.FinnishDate, false);
+                   finishS = finishS.Replace("23:59:59", "17:00:00");
+                   XmlText xmlTextFinish = newDoc.CreateTextNode(finishS);
                    finish.AppendChild(xmlTextFinish);
 
                    XmlElement finishVariance = newDoc.CreateElement("FinishVariance");
-                   XmlText finishVariantText = newDoc.CreateTextNode("0");
-                   finishVariance.AppendChild(finishVariantText);
+                   XmlText finishVarianceText = newDoc.CreateTextNode("0");
+                   finishVariance.AppendChild(finishVarianceText);
 
                    XmlElement workVariance = newDoc.CreateElement("WorkVariance");
                    XmlText workVarianceText = newDoc.CreateTextNode("3600000");
                    workVariance.AppendChild(workVarianceText);
 
                    XmlElement hasFixedRateUnits = newDoc.CreateElement("HasFixedRateUnits");
-                   XmlText hasFixedRateUnits1 = newDoc.CreateTextNode("1");
-                   hasFixedRateUnits.AppendChild(hasFixedRateUnits1);
+                   XmlText hasFixedRateUnitsText = newDoc.CreateTextNode("1");
+                   hasFixedRateUnits.AppendChild(hasFixedRateUnitsText);
 
                    XmlElement fixedMaterial = newDoc.CreateElement("FixedMaterial");
                    XmlText fixedMaterialText = newDoc.CreateTextNode("0");
@@ -1305,8 +1305,8 @@ namespace ObroBex.Classes.Helper
                    levelingDelay.AppendChild(levelingDelayText);
 
                    XmlElement levelingDelayFormat = newDoc.CreateElement("LevelingDelayFormat");
-                   XmlText levelingDelayFormaText = newDoc.CreateTextNode("7");
-                   levelingDelayFormat.AppendChild(levelingDelayFormaText);
+                   XmlText levelingDelayFormatText = newDoc.CreateTextNode("7");
+                   levelingDelayFormat.AppendChild(levelingDelayFormatText);
 
                    XmlElement linkedFields = newDoc.CreateElement("LinkedFields");
                    XmlText linkedFieldsText = newDoc.CreateTextNode("0");
@@ -1331,9 +1331,9 @@ namespace ObroBex.Classes.Helper
 
                    XmlElement regularWork = newDoc.CreateElement("RegularWork");
                    // RegularWork is the assignment's whole work, as the Work element below.
-                   decimal regularWorkToBeWork = assignment.Work / 1440;
-                   decimal regularHourPart= getHourOrMinutePart(regularWorkToBeWork, true, false);
-                   decimal regularminutePart = getHourOrMinutePart(regularWorkToBeWork, false, true);
+                   decimal regularWorkToBeUsed = assignment.Work / 1440;
+                   decimal regularHourPart= getHourOrMinutePart(regularWorkToBeUsed, true, false);
+                   decimal regularminutePart = getHourOrMinutePart(regularWorkToBeUsed, false, true);
                    XmlText regularWorkText = newDoc.CreateTextNode(String.Format("PT{0}H{1}M0S", regularHourPart, regularminutePart));
                    regularWork.AppendChild(regularWorkText);
 
@@ -1342,8 +1342,8 @@ namespace ObroBex.Classes.Helper
                    remainingCost.AppendChild(remainingCostText);
 
                    XmlElement remainingOTCost = newDoc.CreateElement("RemainingOvertimeCost");
-                   XmlText remainingOTCostretSexText = newDoc.CreateTextNode("0");
-                   remainingOTCost.AppendChild(remainingOTCostretSexText);
+                   XmlText remainingOTCostText = newDoc.CreateTextNode("0");
+                   remainingOTCost.AppendChild(remainingOTCostText);
 
                    XmlElement remainingOTWork = newDoc.CreateElement("RemainingOvertimeWork");
                    decimal remainingOTWorkHourPart = 0;
@@ -1352,12 +1352,12 @@ namespace ObroBex.Classes.Helper
 
                    XmlElement remainingWork = newDoc.CreateElement("RemainingWork");
                    decimal remainingWorkToBeUsed = assignment.RemainingWork / 1440;
-                   decimal hPart =
+                   decimal remainingWorkHourPart =
                        getHourOrMinutePart(remainingWorkToBeUsed, true, false);
-                   decimal minutePArt =
+                   decimal remainingWorkMinutePart =
                        getHourOrMinutePart(remainingWorkToBeUsed, false, true);
                    XmlText remainingWorkText =
-                       newDoc.CreateTextNode(String.Format("PT{0}H{1}M0S", hPart, minutePArt));
+                       newDoc.CreateTextNode(String.Format("PT{0}H{1}M0S", remainingWorkHourPart, remainingWorkMinutePart));
                    remainingWork.AppendChild(remainingWorkText);
 
                    XmlElement responsePending = newDoc.CreateElement("ResponsePending");
@@ -1365,23 +1365,23 @@ namespace ObroBex.Classes.Helper
                    responsePending.AppendChild(responsePendText);
 
                    XmlElement start = newDoc.CreateElement("Start");
-                   String ss = DatetoString(assignment.StartDate, true);
-                   ss = ss.Replace("00:00:00", "08:00:00");
-                   XmlText xmlTextStart = newDoc.CreateTextNode(ss);
+                   String startS = DatetoString(assignment.StartDate, true);
+                   startS = startS.Replace("00:00:00", "08:00:00");
+                   XmlText xmlTextStart = newDoc.CreateTextNode(startS);
                    start.AppendChild(xmlTextStart);
 
                    XmlElement stop = newDoc.CreateElement("Stop");
                    // Stop and Resume are both set to the assignment's start date with the fixed
                    // 08:00:00 time.
-                   String sstt = DatetoString(assignment.StartDate, true);
-                   sstt = sstt.Replace("00:00:00", "08:00:00");
-                   XmlText xmlTextStop = newDoc.CreateTextNode(sstt);
+                   String stopS = DatetoString(assignment.StartDate, true);
+                   stopS = stopS.Replace("00:00:00", "08:00:00");
+                   XmlText xmlTextStop = newDoc.CreateTextNode(stopS);
                    stop.AppendChild(xmlTextStop);
 
                    XmlElement resume = newDoc.CreateElement("Resume");
-                   String rss = DatetoString(assignment.StartDate, true);
-                   rss = rss.Replace("00:00:00", "08:00:00");
-                   XmlText xmlTextResume = newDoc.CreateTextNode(rss);
+                   String resumeS = DatetoString(assignment.StartDate, true);
+                   resumeS = resumeS.Replace("00:00:00", "08:00:00");
+                   XmlText xmlTextResume = newDoc.CreateTextNode(resumeS);
                    resume.AppendChild(xmlTextResume);
 
                    XmlElement startVariance = newDoc.CreateElement("StartVariance");
@@ -1392,9 +1392,9 @@ namespace ObroBex.Classes.Helper
                    XmlText unitsText = newDoc.CreateTextNode("1");
                    units.AppendChild(unitsText);
 
-                   XmlElement upadteNeeded = newDoc.CreateElement("UpdateNeeded");
+                   XmlElement updateNeeded = newDoc.CreateElement("UpdateNeeded");
                    XmlText updateNeededText = newDoc.CreateTextNode("0");
-                   upadteNeeded.AppendChild(updateNeededText);
+                   updateNeeded.AppendChild(updateNeededText);
 
                    XmlElement vac = newDoc.CreateElement("VAC");
                    XmlText vacText = newDoc.CreateTextNode("0");
@@ -1402,9 +1402,9 @@ namespace ObroBex.Classes.Helper
 
                    XmlElement work = newDoc.CreateElement("Work");
                    decimal workValue = assignment.Work / 1440;
-                   decimal hPartty = getHourOrMinutePart(workValue, true, false);
-                   decimal minutePArty = getHourOrMinutePart(workValue, false, true);
-                   XmlText workText = newDoc.CreateTextNode(String.Format("PT{0}H{1}M0S", hPartty, minutePArty));
+                   decimal workHourPart = getHourOrMinutePart(workValue, true, false);
+                   decimal workMinutePart = getHourOrMinutePart(workValue, false, true);
+                   XmlText workText = newDoc.CreateTextNode(String.Format("PT{0}H{1}M0S", workHourPart, workMinutePart));
                    work.AppendChild(workText);
 
                    XmlElement workContour = newDoc.CreateElement("WorkContour");
@@ -1478,7 +1478,7 @@ namespace ObroBex.Classes.Helper
                    elemAssignment.AppendChild(resume);
                    elemAssignment.AppendChild(startVariance);
                    elemAssignment.AppendChild(units);
-                   elemAssignment.AppendChild(upadteNeeded);
+                   elemAssignment.AppendChild(updateNeeded);
                    elemAssignment.AppendChild(vac);
                    elemAssignment.AppendChild(work);
                    elemAssignment.AppendChild(workContour);
@@ -1502,28 +1502,28 @@ namespace ObroBex.Classes.Helper
                ScheduleFromStart.AppendChild(xmlTextVersion);
                StartDate.AppendChild(xmlTextProjectStart);
                FinishDate.AppendChild(xmlTextProjectEnd);
-               FYStartDate.AppendChild(xmlTextCd);
+               FYStartDate.AppendChild(xmlTextFYStartDate);
                CriticalSlackLimit.AppendChild(xmlTextCriticalSlackLimit);
                CurrencyDigits.AppendChild(xmlTextCurrencyDigit);
                CurrencySymbolPosition.AppendChild(xmlTextCurrencyPosition);
                CalendarUID.AppendChild(xmlTextCalendarUID);
                DefaultStartTime.AppendChild(xmlTextDefaultStartTime);
-               DefaultFinishTime.AppendChild(xmlTextDefaultFinisTime);
+               DefaultFinishTime.AppendChild(xmlTextDefaultFinishTime);
                MinutesPerDay.AppendChild(xmlTextMinutesPerDay);
                MinutesPerWeek.AppendChild(xmlTextMinutesPerWeek);
                DaysPerMonth.AppendChild(xmlTextDaysPerMonth);
-               DefaultTaskType.AppendChild(xmlTextDefualtTaskType);
+               DefaultTaskType.AppendChild(xmlTextDefaultTaskType);
                DefaultFixedCostAccrual.AppendChild(xmlTextDefaultFixedCostAccrual);
                DefaultStandardRate.AppendChild(xmlTextDefaultStandardRate);
                DefaultOvertimeRate.AppendChild(xmlTextDefaultOvertimeRate);
                WorkFormat.AppendChild(xmlTextDefaultWorkFormat);
                HonorConstraints.AppendChild(xmlTextHonorConstraints);
                MultipleCriticalPaths.AppendChild(xmlTextMultipleCriticalPaths);
-               DurationFormat.AppendChild(xmlTextDefatulDurationFormat);
+               DurationFormat.AppendChild(xmlTextDefaultDurationFormat);
                EditableActualCosts.AppendChild(xmlTextEditableActualCosts);
                // Appending the same text node to DurationFormat again moves it into the same
                // position, so the element keeps a single value of 7.
-               DurationFormat.AppendChild(xmlTextDefatulDurationFormat);
+               DurationFormat.AppendChild(xmlTextDefaultDurationFormat);
                InsertedProjectsLikeSummary.AppendChild(xmlTextInsertedProjectLikeSummary);
                NewTasksEffortDriven.AppendChild(xmlTextNewTaskEffortDriven);
                NewTasksEstimated.AppendChild(xmlTextNewTaskEstimated);
