@@ -81,7 +81,7 @@ namespace ObroBex
             this.btnOpen.TabIndex = 2;
             this.btnOpen.Text = "Open";
             this.btnOpen.UseVisualStyleBackColor = true;
-            this.btnOpen.Click += new System.EventHandler(this.button1_Click);
+            this.btnOpen.Click += new System.EventHandler(this.btnOpen_Click);
             // 
             // btnCancel
             // 
@@ -171,7 +171,7 @@ namespace ObroBex
         /// Scans every row for the checked box; if several were somehow checked, the last one's
         /// name wins.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void btnOpen_Click(object sender, EventArgs e)
         {
             bool selected = false;
             for (int i = 0; i < c1FlexProjectList.Rows.Count; i++)
