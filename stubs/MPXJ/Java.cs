@@ -41,7 +41,6 @@ namespace java.util
         public int getYear() => value.Year - 1900;
         public int getMonth() => value.Month - 1;
         public int getDate() => value.Day;
-        public int getDay() => (int)value.DayOfWeek;
         public int getHours() => value.Hour;
         public int getMinutes() => value.Minute;
         public int getSeconds() => value.Second;
