@@ -559,14 +559,11 @@ namespace ObroBex
                 double days = tsk.Duration / 1440;
                 var direction = Calendar.Direction.Left;
                 var StartDate = Calendar.AddDate(true, tItem.Start, true);
-                if (days > 0)
+                // A task with a duration moved to a later time validates towards the right; any
+                // other move validates towards the left.
+                if (days > 0 && diff.Days + diff.Hours > 0)
                 {
-                    // A move to a later time validates towards the right; an earlier move
-                    // validates towards the left.
-                    if (diff.Days + diff.Hours > 0)
-                    {
-                        direction = Calendar.Direction.Right;
-                    }
+                    direction = Calendar.Direction.Right;
                 }
 
                 // The rule engine reads shared static state, so it is loaded with the current
